@@ -1,0 +1,20 @@
+using System.Resources;
+using CalraVia.Core.Resources;
+using calravia.TiIntMM.Controller.Utils;
+
+namespace calravia.TiIntMM.IRManagement.Internationalization
+{
+    public class Localize
+    {
+        static TxtResourceManager rm;
+
+        /// <summary>
+        /// Shared by the whole process; it stays null until something assigns it.
+        /// </summary>
+        public static TxtResourceManager RM
+        {
+            get { return Localize.rm; }
+            set { Localize.rm = value; }
+        }
+    }
+}

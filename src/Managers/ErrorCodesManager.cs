@@ -1,0 +1,13 @@
+using CalraVia.Core.Resources;
+using CalraVia.GUI.CommonComponents;
+using calravia.TiIntMM.LG.LGForm.AV;
+
+namespace calravia.TiIntMM.Managers
+{
+    /// <summary>
+    /// Public but declares no members, so instances carry no state or behaviour.
+    /// </summary>
+    public class ErrorCodesManager
+    {
+    }
+}
