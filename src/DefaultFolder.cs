@@ -4,7 +4,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using GenericUtility;
+using static calravia.TiIntMM.GenericUtility;
 
 #endregion
 

@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using calravia.TiIntMM.Managers;
-using calravia.TiIntMM.Managers.Components;
 using calravia.TiIntMM.Utility;
-using calravia.TiIntMM.UI.WizardSteps;
 
-using CalraVia.BTLanguageChooser;
 using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.StatusBar;

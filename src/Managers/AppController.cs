@@ -8,14 +8,11 @@ using CalraVia.BTGUI;
 using CalraVia.Core;
 using CalraVia.Core.Exceptions;
 using CalraVia.Core.FileManagement;
-using CalraVia.Core.MsgHandlers;
 using CalraVia.Core.Resources;
 using CalraVia.Core.Utils;
 using CalraVia.GUI.CommonComponents.Misc;
 using CalraVia.Protocol.BtESUWizardV3;
 using CalraVia.Protocol.BtESUWizardV3.Parameters;
-using CalraVia.Protocol.BtESUWizardV3.Utility;
-using calravia.TiIntMM.IRManagement.GUI.IRScenarios;
 using calravia.TiIntMM.Managers;
 using calravia.TiIntMM.Utility;
 

@@ -158,6 +158,11 @@ namespace calravia.TiIntMM.Managers
 			}
 		}
 
+		public static void ClearFolder(FolderType folder)
+		{
+			ClearFolder(folder, default(BTUtil.DeleteOptions));
+		}
+
 		internal static void InitAppFolders()
 		{
 			InitAppFolders(0);

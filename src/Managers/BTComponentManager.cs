@@ -69,7 +69,7 @@ namespace calravia.TiIntMM.Managers
             get;
         }
 
-        public abstract bool StartCheckProjectValidity();
+        public virtual bool StartCheckProjectValidity() { return false; }
 
     }
 }

@@ -23,9 +23,9 @@ namespace calravia.TiIntMM.Managers
         #region Event Handling
 
         public event NewCfgFileGeneratedHandler NewCfgFileGenerated;
-        public event ProjectModifiedEventHandler ProjectModified;
-        public event DrawingInProgressEventHandler DrawStarted;
-        public event DrawingInProgressEventHandler DrawEnded;
+        public event CalraVia.BTGUI.ProjectModifiedEventHandler ProjectModified;
+        public event CalraVia.BTGUI.DrawingInProgressEventHandler DrawStarted;
+        public event CalraVia.BTGUI.DrawingInProgressEventHandler DrawEnded;
 
         #endregion
 
@@ -128,9 +128,9 @@ namespace calravia.TiIntMM.Managers
 
         private void AssignEventHandlers()
         {
-            btgui1.ProjectModified += new ProjectModifiedEventHandler(btgui1_ProjectModified);
-            btgui1.DrawStarted += new DrawingInProgressEventHandler(btgui1_DrawStarted);
-            btgui1.DrawEnded += new DrawingInProgressEventHandler(btgui1_DrawEnded);
+            btgui1.ProjectModified += new CalraVia.BTGUI.ProjectModifiedEventHandler(btgui1_ProjectModified);
+            btgui1.DrawStarted += new CalraVia.BTGUI.DrawingInProgressEventHandler(btgui1_DrawStarted);
+            btgui1.DrawEnded += new CalraVia.BTGUI.DrawingInProgressEventHandler(btgui1_DrawEnded);
             btgui1.ProjectValidationCompleted += new ProjectValidationCompletedHandler(btgui1_ProjectValidationCompleted);
             btgui1.NewCfgFileGenerated += new NewCfgFileGeneratedHandler(btgui1_NewCfgFileGenerated);
         }
@@ -141,9 +141,9 @@ namespace calravia.TiIntMM.Managers
             {
                 // Removing a newly created delegate works because delegate equality compares
                 // target and method.
-                btgui1.ProjectModified -= new ProjectModifiedEventHandler(btgui1_ProjectModified);
-                btgui1.DrawStarted -= new DrawingInProgressEventHandler(btgui1_DrawStarted);
-                btgui1.DrawEnded -= new DrawingInProgressEventHandler(btgui1_DrawEnded);
+                btgui1.ProjectModified -= new CalraVia.BTGUI.ProjectModifiedEventHandler(btgui1_ProjectModified);
+                btgui1.DrawStarted -= new CalraVia.BTGUI.DrawingInProgressEventHandler(btgui1_DrawStarted);
+                btgui1.DrawEnded -= new CalraVia.BTGUI.DrawingInProgressEventHandler(btgui1_DrawEnded);
                 btgui1.ProjectValidationCompleted -= new ProjectValidationCompletedHandler(btgui1_ProjectValidationCompleted);
                 btgui1.NewCfgFileGenerated -= new NewCfgFileGeneratedHandler(btgui1_NewCfgFileGenerated);
             }

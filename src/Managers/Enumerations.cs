@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CalraVia.Protocol.BtGui.v3.BtExtFramework;
 
 namespace calravia.TiIntMM.Managers
 {
@@ -12,6 +11,7 @@ namespace calravia.TiIntMM.Managers
         undefined,
         withoutIR,
         withIR,
+        WithVideoDistribution,
     }
     /// <summary>
     /// undefined is -1, so default(ApplicationID) is INTMM, not undefined.
@@ -64,6 +64,12 @@ namespace calravia.TiIntMM.Managers
         unableToInitIRCtxComponent =15,
         unableToInitIRSequenceComponent =16,
 	    maxNrOfSequencesViolated = 17,
+        IRConfigFileNotExists = 18,
+        IrConfigFileReadingException = 19,
+        IrConfigFileSavingException = 20,
+        IRFileNotExists = 21,
+        IRFileReadingError = 22,
+        IRFileWritingError = 23,
         #endregion
         
         internalError_unableToFindDefaultConf = 9005,
@@ -88,7 +94,6 @@ namespace calravia.TiIntMM.Managers
 
     #region Events
 
-    public delegate void ProjectValidityCheckEndedEventHandler(object sender, List<string> projectErrors, List<string> projectWarning);
     public delegate void ProjectModifiedEventHandler(object sender, object args);
     public delegate void WaitEventHandler(object source, object args);
     public delegate void ProjectFileStatusChangeEventHandler(object source, ProjectFileManager.FileStatus currentFileStatus, object args);

@@ -1,6 +1,5 @@
 using CalraVia.Core.Resources;
 using CalraVia.GUI.CommonComponents;
-using calravia.TiIntMM.LG.LGForm.AV;
 
 namespace calravia.TiIntMM.Managers
 {

@@ -1,7 +1,6 @@
 using System;
 using CalraVia.Core.Logging;
 using calravia.TiIntMM.Managers;
-using calravia.TiIntMM.IRManagement.Utilities;
 
 namespace calravia.TiIntMM.Utility
 {

@@ -9,7 +9,6 @@ using CalraVia.Core;
 using CalraVia.Core.Resources;
 using CalraVia.Core.Validation;
 using CalraVia.GUI.CommonComponents;
-using CalraVia.Protocol.BtESUWizard.v3.Def;
 using CalraVia.Core.Exceptions;
 
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using CalraVia.Core.Utils;
 using CalraVia.Core.Exceptions;
+using calravia.TiIntMM.Managers;
 
 namespace calravia.TiIntMM.IRManagement.DAL
 {

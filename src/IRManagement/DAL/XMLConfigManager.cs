@@ -7,8 +7,8 @@ using calravia.TiIntMM.IRManagement.Model;
 using calravia.TiIntMM.IRManagement.DAL;
 using calravia.TiIntMM.IRManagement.Service;
 
-using CalraVia.Core.Manager;
 using CalraVia.Core.Exceptions;
+using calravia.TiIntMM.Managers;
 
 
 namespace calravia.TiIntMM.IRManagement.DAL

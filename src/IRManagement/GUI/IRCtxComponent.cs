@@ -6,8 +6,8 @@ using calravia.TiIntMM.IRManagement.Model;
 using calravia.TiIntMM.IRManagement.DAL;
 using calravia.TiIntMM.Utility;
 using calravia.TiIntMM.Managers;
-using calravia.TiIntMM.Resources;
-using GenericUtility;
+using img = calravia.TiIntMM.Resources.img;
+using static calravia.TiIntMM.GenericUtility;
 
 namespace calravia.TiIntMM.IRManagement.GUI
 {

@@ -4,14 +4,9 @@ using System.Windows.Forms;
 using CalraVia.Core;
 using CalraVia.Core.Exceptions;
 using CalraVia.Core.Resources;
-using CalraVia.Protocol.BtESU;
-using calravia.TiIntMM.Common.Controls.DropDowns;
 using calravia.TiIntMM.IRManagement.Model;
-using calravia.TiIntMM.IRManagement.Properties;
 using calravia.TiIntMM.IRManagement.DAL;
 using calravia.TiIntMM.Managers;
-using CalraVia.Requirement;
-using calravia.TiIntMM.GUI;
 using Janus.Windows.GridEX;
 
 namespace calravia.TiIntMM.IRManagement.GUI

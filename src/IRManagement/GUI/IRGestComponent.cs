@@ -13,9 +13,8 @@ using calravia.TiIntMM.IRManagement.Service;
 using calravia.TiIntMM.IRManagement.Model;
 using calravia.TiIntMM.IRManagement.DAL;
 using calravia.TiIntMM.Managers;
-using calravia.TiIntMM.Exceptions;
 using calravia.TiIntMM.Utility;
-using GenericUtility;
+using static calravia.TiIntMM.GenericUtility;
 
 namespace calravia.TiIntMM.IRManagement.GUI
 {

@@ -9,7 +9,6 @@ using calravia.TiIntMM.IRManagement.DAL;
 using calravia.TiIntMM.IRManagement.Model;
 using calravia.TiIntMM.Managers;
 using calravia.TiIntMM.Utility;
-using calravia.TiIntMM.Controls;
 
 using CalraVia.GUI.CommonComponents.Plugins.AutomationAddress;
 using CalraVia.GUI.Plugins.Common;

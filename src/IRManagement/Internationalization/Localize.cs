@@ -1,6 +1,5 @@
 using System.Resources;
 using CalraVia.Core.Resources;
-using calravia.TiIntMM.Controller.Utils;
 
 namespace calravia.TiIntMM.IRManagement.Internationalization
 {

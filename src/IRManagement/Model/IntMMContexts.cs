@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using calravia.TiIntMM.Managers;
 using calravia.TiIntMM.IRManagement.Internationalization;
 using CalraVia.Core.Resources;
-using calravia.TiIntMM.Controller.Utils;
 
 
 namespace calravia.TiIntMM.IRManagement.Model
