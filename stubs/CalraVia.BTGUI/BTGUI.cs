@@ -59,7 +59,8 @@ namespace CalraVia.BTGUI
         public void InitProject()
         {
             if (DrawStarted != null) DrawStarted();
-            _table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(10) };
+            _table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(10) };
+            AutoScroll = true;
             _table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 260));
             _table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             XmlNode section = _conf.SelectSingleNode(_section);

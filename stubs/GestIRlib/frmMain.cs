@@ -58,10 +58,13 @@ namespace GestIRlib
             _confirm.Name = "buttonConfirm";
             _confirm.Text = "Confirm";
             _confirm.Dock = DockStyle.Bottom;
-            _confirm.Click += delegate { Confirm(); };
+            _confirm.Click += delegate { GetIrCommandSelected(); };
             Controls.Add(_list);
             Controls.Add(_confirm);
         }
+
+        /// <summary>The list fills its parent: the size does not follow the content.</summary>
+        public override bool AutoSize { get { return false; } set { } }
 
         public enBrand Brand { get; set; }
         public enModeType OperatingMode { get; set; }
@@ -110,21 +113,18 @@ namespace GestIRlib
 
         public int GetNumCommandSelected() { return _list.CheckedItems.Count; }
 
+        /// <summary>Confirms the selection: raises OnIrCmdSelected with the checked commands (or
+        /// OnIrCmdNoSelected when none is checked) and returns them.</summary>
         public Collection GetIrCommandSelected()
         {
             Collection selected = new Collection();
             foreach (IRCommand c in _list.CheckedItems) selected.Add(c, null, null, null);
-            return selected;
-        }
-
-        /// <summary>Raises OnIrCmdSelected with the checked commands, or OnIrCmdNoSelected.</summary>
-        public void Confirm()
-        {
-            if (_list.CheckedItems.Count == 0)
+            if (selected.Count == 0)
             {
                 if (OnIrCmdNoSelected != null) OnIrCmdNoSelected();
             }
-            else if (OnIrCmdSelected != null) OnIrCmdSelected(GetIrCommandSelected());
+            else if (OnIrCmdSelected != null) OnIrCmdSelected(selected);
+            return selected;
         }
 
         private void List_ItemCheck(object sender, ItemCheckEventArgs e)

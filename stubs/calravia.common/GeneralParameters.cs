@@ -45,7 +45,8 @@ namespace calravia.common.GeneralParameters.Gui
             genPars.Load(genParsFile);
             XmlDocument conf = new XmlDocument();
             conf.Load(confFile);
-            TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(10) };
+            TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(10) };
+            AutoScroll = true;
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 260));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             foreach (XmlElement p in genPars.SelectNodes("/genpars/param"))
