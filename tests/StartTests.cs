@@ -13,15 +13,33 @@ namespace Tests
     /// <summary>Runs the program's own start steps once: app params, folders, ini and string table.</summary>
     public static class App
     {
-        private static bool _started;
+        /// <summary>The main window, made once: the controller it builds is the program's only one.</summary>
+        public static MainForm Form;
 
         public static void Start()
         {
-            if (_started) return;
-            _started = true;
+            if (Form != null) return;
             Invoke(typeof(Splash), "GetCustomizedAttributes");
             GenericUtility.InitApplication();
             Invoke(typeof(Splash), "ReadIniFile");
+            Form = new MainForm();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks a button of the main window when it is shown and enabled, as a user would.</summary>
+        public static void Press(string name)
+        {
+            Control[] found = Form.Controls.Find(name, true);
+            if (found.Length > 0 && found[0].Visible && found[0].Enabled) ((Button)found[0]).PerformClick();
+        }
+
+        /// <summary>A new empty folder for the test's files.</summary>
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "tiintmm-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
         }
 
         public static object Invoke(Type type, string method, params object[] args)
@@ -43,13 +61,10 @@ namespace Tests
             Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), AppAttributes.AppParamsXmlName)));
             Assert.True(Directory.Exists(AppFolderManager.GetFolder(FolderType.systemFolder)));
             Assert.Equal("en", GenericUtility.GetIniValue("Localization", "Language"));
-            using (MainForm form = new MainForm())
-            {
-                Button newButton = (Button)form.Controls.Find("btnNew", true)[0];
-                Label newLabel = (Label)form.Controls.Find("labelNewPrj", true)[0];
-                Assert.Equal("New project", newLabel.Text);
-                Assert.False(form.Controls.Find("btnDownloadExtra", true)[0].Visible && !GenericUtility.DebugMode);
-            }
+            App.Press("btnMenu");
+            Assert.Equal("New project", App.Form.Controls.Find("labelNewPrj", true)[0].Text);
+            Assert.Equal("Start menu", App.Form.Controls.Find("tabControlMain", true)[0].Controls[0].Text);
+            Assert.False(App.Form.Controls.Find("btnDownloadExtra", true)[0].Visible);
         }
     }
 }

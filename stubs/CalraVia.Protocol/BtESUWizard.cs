@@ -66,6 +66,7 @@ namespace CalraVia.Protocol.BtESUWizardV3
             Directory.CreateDirectory(dest);
             foreach (BTFileInfo f in FileListRx)
             {
+                if (!File.Exists(Path.Combine(f.Folder, f.Name))) continue;
                 string target = Path.Combine(dest, f.Name);
                 if (File.Exists(target)) File.Delete(target);
                 File.Move(Path.Combine(f.Folder, f.Name), target);
@@ -135,6 +136,7 @@ namespace CalraVia.Protocol.BtESUWizardV3
             dev.SetAttribute("id", info.Id.ToString());
             dev.SetAttribute("rxConf", info.RxConf ? "1" : "0");
             dev.SetAttribute("extraPwd", info.ExtraPwd);
+            dev.SetAttribute("restoreFolder", info.RestoreFolder);
             foreach (BTFileInfo f in info.FileListTx)
             {
                 XmlElement tx = (XmlElement)dev.AppendChild(_doc.CreateElement("tx"));
@@ -216,10 +218,19 @@ namespace CalraVia.Protocol.BtESUWizardV3
             switch ((OperationType)Enum.Parse(typeof(OperationType), root.GetAttribute("operation")))
             {
                 case OperationType.download:
-                    int sent = 0;
-                    foreach (XmlElement tx in root.SelectNodes("device/tx"))
+                    List<string> files = new List<string>();
+                    foreach (XmlElement tx in root.SelectNodes("device/tx")) files.Add(tx.GetAttribute("file"));
+                    foreach (XmlElement dev in root.SelectNodes("device"))
                     {
-                        string file = tx.GetAttribute("file");
+                        // The restore files (.xtz and .zip of the restore folder) go with every download.
+                        string restore = dev.GetAttribute("restoreFolder");
+                        if (restore.Length == 0 || !Directory.Exists(restore)) continue;
+                        foreach (string f in Directory.GetFiles(restore))
+                            if (f.EndsWith(".xtz") || f.EndsWith(".zip")) files.Add(f);
+                    }
+                    int sent = 0;
+                    foreach (string file in files)
+                    {
                         File.Copy(file, Path.Combine(device, Path.GetFileName(file)), true);
                         sent++;
                     }
@@ -238,6 +249,15 @@ namespace CalraVia.Protocol.BtESUWizardV3
                     File.Copy(conf, Path.Combine(temp, Path.GetFileName(conf)), true);
                     foreach (XmlElement dev in root.SelectNodes("device"))
                     {
+                        // The files the configuration holds are reported as received, where the
+                        // program unpacks them (the temporary folder).
+                        using (ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(conf))
+                            foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry entry in zip)
+                            {
+                                XmlElement received = (XmlElement)dev.AppendChild(root.OwnerDocument.CreateElement("received"));
+                                received.SetAttribute("folder", temp);
+                                received.SetAttribute("name", Path.GetFileName(entry.Name));
+                            }
                         foreach (string package in Directory.GetFiles(device, "*.xtz"))
                         {
                             ExtraXmlInfo info = ExtraFileManager.ReadDescription(package, dev.GetAttribute("extraPwd"));

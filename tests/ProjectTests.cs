@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using calravia.TiIntMM;
+using calravia.TiIntMM.Managers;
+using calravia.TiIntMM.Utility;
+using CalraVia.Core.Exceptions;
+using CalraVia.Core.Utils;
+using Xunit;
+
+namespace Tests
+{
+    public class ProjectTests
+    {
+        /// <summary>New from the start menu: working mode, name and folder, device language.</summary>
+        public static string NewProject(string name, bool withIR)
+        {
+            App.Start();
+            string folder = App.NewFolder();
+            Driver.Run(() => { App.Press("btnMenu"); App.Press("btnNew"); }, new Dictionary<string, Action<Form>>
+            {
+                { "WorkingModeForm", f => { Driver.Find<RadioButton>(f, withIR ? "radioButton2" : "radioButton1").Checked = true; Driver.Click(f, "uiButtonEnd"); } },
+                { "NewProject", f => { Driver.Find<TextBox>(f, "editBoxName").Text = name; Driver.Find<TextBox>(f, "editBoxFilePath").Text = folder; Driver.Click(f, "uiButtonEnd"); } },
+                { "Form", f => Driver.Click(f, "buttonOk") },
+                { "MessageBoxForm", Driver.Press("No") },
+            });
+            return Path.Combine(folder, name + ".mmprj");
+        }
+
+        private static XmlDocument ConfOf(string project)
+        {
+            string folder = App.NewFolder();
+            BTUtil.UnzipAll(project, AppAttributes.defaultPwd, folder);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(folder, "conf.xml"));
+            return doc;
+        }
+
+        [Fact]
+        public void NewProjectWritesThePasswordZipOfItsModeAndMovesToTheFirstStep()
+        {
+            string project = NewProject("casa", true);
+            XmlDocument conf = ConfOf(project);
+            Assert.Equal("TiIntMM", conf.SelectSingleNode("/configuratore/creator_sw/name").InnerText);
+            Assert.Equal("2.0.7", conf.SelectSingleNode("/configuratore/creator_sw/ver_sw").InnerText);
+            Assert.Equal("1", conf.SelectSingleNode("/configuratore/setup/servizi/abil_ir").InnerText);
+            Assert.Equal("casa", conf.SelectSingleNode("/configuratore/setup/generale/nome").InnerText);
+            Assert.Equal(WizardManager.WizardStep.IRGestManagement, AppHelper.WizardManager.GetCurrentStep());
+
+            NewProject("villa", false);
+            Assert.Equal(WizardManager.WizardStep.IRCtxManagement, AppHelper.WizardManager.GetCurrentStep());
+        }
+
+        [Fact]
+        public void TheProjectZipOpensOnlyWithThePassword()
+        {
+            string project = NewProject("chiusa", false);
+            Assert.ThrowsAny<Exception>(() => BTUtil.UnzipAll(project, "wrong", App.NewFolder()));
+            Assert.ThrowsAny<Exception>(() => BTUtil.UnzipAll(project, null, App.NewFolder()));
+        }
+
+        [Fact]
+        public void OpenRestoresTheWorkingModeOfTheSavedProject()
+        {
+            string project = NewProject("aperta", true);
+            NewProject("altra", false);
+            ProjectFileManager manager = AppHelper.PrjManager;
+            string work = App.NewFolder();
+            Assert.True(manager.TryOpen(ProjectFileManager.Operation.openProject, work, project));
+            BTUtil.CopyFolder(work, AppFolderManager.GetFolder(FolderType.systemFolder));
+            manager.CommitOpen();
+            Assert.Equal(WorkingMode.withIR, manager.GetWorkingMode());
+            // Open writes the device language into the project, which marks it modified.
+            Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, manager.GetCurrentstatus());
+        }
+
+        [Fact]
+        public void OpenRefusesAProjectOfAnotherSoftware()
+        {
+            string project = NewProject("estranea", false);
+            string folder = App.NewFolder();
+            BTUtil.UnzipAll(project, AppAttributes.defaultPwd, folder);
+            XmlDocument conf = new XmlDocument();
+            conf.Load(Path.Combine(folder, "conf.xml"));
+            conf.SelectSingleNode("/configuratore/creator_sw/name").InnerText = "OtherSoftware";
+            conf.Save(Path.Combine(folder, "conf.xml"));
+            string other = Path.Combine(folder, "other.mmprj");
+            BTUtil.Zip(other, AppAttributes.defaultPwd, new List<BTUtil.MyZipEntry> { new BTUtil.MyZipEntry(Path.Combine(folder, "conf.xml"), "") });
+
+            BTException error = Assert.Throws<BTException>(() => AppHelper.PrjManager.TryOpen(ProjectFileManager.Operation.openProject, App.NewFolder(), other));
+            Assert.Equal(3, error.ErrorCode);
+            Assert.Equal("Unable to open the project: it is not a project of this software.",
+                CalraVia.Core.Resources.ErrorManager.GetErrorMessage(error, GenericUtility.RM, typeof(ErrorCodes)));
+        }
+
+        [Fact]
+        public void SaveWritesTheProjectAndClearsTheModifiedFlag()
+        {
+            string project = NewProject("salvata", false);
+            ProjectFileManager manager = AppHelper.PrjManager;
+            manager.SetPrjModified();
+            Assert.True(manager.IsModified());
+            Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, manager.GetCurrentstatus());
+            bool cancel, discard;
+            manager.Save(false, out cancel, out discard, false);
+            Assert.False(manager.IsModified());
+            Assert.True(File.Exists(project));
+
+        }
+
+        [Fact]
+        public void ExitAsksToSaveAModifiedProjectAndCancelKeepsTheProgramOpen()
+        {
+            NewProject("uscita", false);
+            AppHelper.PrjManager.SetPrjModified();
+            bool exited = true;
+            List<string> dialogs = Driver.Run(() => exited = AppHelper.Controller.Exit(), new Dictionary<string, Action<Form>>
+            {
+                { "MessageBoxForm", Driver.Press("Cancel") },
+            });
+            Assert.False(exited);
+            Assert.Equal(new[] { "MessageBoxForm:Warning" }, dialogs);
+            Assert.True(App.Form.Visible);
+        }
+    }
+}
