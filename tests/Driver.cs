@@ -24,7 +24,8 @@ namespace Tests
                     string name = f.GetType().Name;
                     seen.Add(name == "MessageBoxForm" ? name + ":" + f.Text : name);
                     Action<Form> answer;
-                    if (answers.TryGetValue(name, out answer)) answer(f);
+                    // Answered from the form's message queue, so a dialog the answer opens gets its turn.
+                    if (answers.TryGetValue(name, out answer)) f.BeginInvoke(new MethodInvoker(() => answer(f)));
                 }
             };
             timer.Start();
