@@ -1209,6 +1209,8 @@ namespace calravia.TiIntMM.Managers
             {
                 case ApplicationID.INTMM:
                     GestIRChecks(target, _step, out Cancel);
+                    if (Cancel)
+                        return;
                     break;
 
                 case ApplicationID.MMTOUCH:
