@@ -47,7 +47,7 @@ namespace Tests
             return f => All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
         }
 
-        private static IEnumerable<Control> All(Control c)
+        public static IEnumerable<Control> All(Control c)
         {
             foreach (Control child in c.Controls)
             {
