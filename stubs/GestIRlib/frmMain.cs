@@ -46,6 +46,7 @@ namespace GestIRlib
         private readonly Button _confirm = new Button();
         private int _max = int.MaxValue;
         private bool _loaded;
+        private bool _inserting;
 
         public frmMain()
         {
@@ -103,12 +104,14 @@ namespace GestIRlib
         public void InsertIRCommand(Collection commands)
         {
             LoadDatabase();
+            _inserting = true;
             foreach (IRCommand c in commands)
             {
                 int index = IndexOf(c.CLID);
                 if (index < 0) index = _list.Items.Add(c);
                 _list.SetItemChecked(index, true);
             }
+            _inserting = false;
         }
 
         public int GetNumCommandSelected() { return _list.CheckedItems.Count; }
@@ -132,7 +135,7 @@ namespace GestIRlib
             if (e.NewValue == CheckState.Checked && e.CurrentValue != CheckState.Checked && _list.CheckedItems.Count >= _max)
             {
                 e.NewValue = CheckState.Unchecked;
-                if (Visible) MessageBox.Show(this, string.Format("At most {0} commands can be selected.", _max), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (!_inserting) MessageBox.Show(this, string.Format("At most {0} commands can be selected.", _max), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
