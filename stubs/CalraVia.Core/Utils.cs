@@ -218,8 +218,10 @@ namespace CalraVia.Core.Utils.Ipc
             try
             {
                 int pid = int.Parse(File.ReadAllText(file).Trim());
-                Process current = Process.GetCurrentProcess(), other = Process.GetProcessById(pid);
-                return pid == current.Id || other.HasExited || other.ProcessName != current.ProcessName ? 0 : pid;
+                Process other = Process.GetProcessById(pid);
+                // A process started after the file was written only reuses the id.
+                bool owner = !other.HasExited && other.StartTime <= File.GetLastWriteTime(file).AddSeconds(1);
+                return pid == Process.GetCurrentProcess().Id || !owner ? 0 : pid;
             }
             catch (Exception)
             {
