@@ -54,6 +54,30 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEmptyOrForbiddenNameKeepsTheNewProjectDialogOpen()
+        {
+            App.Start();
+            string folder = App.NewFolder();
+            List<string> dialogs = Driver.Run(() => { App.Press("btnMenu"); App.Press("btnNew"); }, new Dictionary<string, Action<Form>>
+            {
+                { "WorkingModeForm", f => Driver.Click(f, "uiButtonEnd") },
+                { "NewProject", f =>
+                    {
+                        Driver.Find<TextBox>(f, "editBoxFilePath").Text = folder;
+                        foreach (string name in new[] { "", "a/b", "x:y" })
+                        {
+                            Driver.Find<TextBox>(f, "editBoxName").Text = name;
+                            Driver.Click(f, "uiButtonEnd");
+                        }
+                        Driver.Click(f, "uiButtonCancel");
+                    } },
+                { "MessageBoxForm", Driver.Press("OK") },
+            });
+            Assert.Equal(new[] { "WorkingModeForm", "NewProject", "MessageBoxForm:Error", "MessageBoxForm:Error", "MessageBoxForm:Error" }, dialogs);
+            Assert.Empty(Directory.GetFiles(folder));
+        }
+
+        [Fact]
         public void TheProjectZipOpensOnlyWithThePassword()
         {
             string project = NewProject("chiusa", false);

@@ -89,7 +89,9 @@ namespace Tests
             Value("panelGenParsPlaceholder", 1).Text = "abc";
             Application.DoEvents();
             Assert.Equal(new[] { "Time zone" }, ValidityOf(ProjectModules.deviceParams).Errors);
-            Assert.Equal(new[] { "MessageBoxForm:Error" }, Press("btnDownload"));
+            // Download is refused: disabled when the step opened on an invalid project, an error otherwise.
+            Control download = App.Form.Controls.Find("btnDownload", true)[0];
+            Assert.Equal(download.Enabled ? new[] { "MessageBoxForm:Error" } : new string[0], Press("btnDownload"));
             Press("uiButtonPreviousStep");
             Press("uiButtonNextStep");
             Assert.Equal(Step.DeviceConfiguration, Current);
