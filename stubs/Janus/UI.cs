@@ -84,7 +84,11 @@ namespace Janus.Windows.UI.CommandBars
 
         public event CommandEventHandler CommandClick;
 
-        public void SetContextMenu(Control control, UIContextMenu contextMenu) { }
+        /// <summary>The menu opens on a right click of the control.</summary>
+        public void SetContextMenu(Control control, UIContextMenu contextMenu)
+        {
+            control.MouseUp += delegate (object s, MouseEventArgs e) { if (e.Button == MouseButtons.Right) contextMenu.Show(control, e.Location); };
+        }
 
         internal void OnCommandClick(UICommand command)
         {

@@ -62,7 +62,7 @@ namespace calravia.common.GeneralParameters.Gui
             Controls.Add(table);
         }
 
-        public void UnInit() { }
+        public void UnInit() { Controls.Clear(); }
 
         /// <summary>Writes every value into conf.xml.</summary>
         public void Save()
