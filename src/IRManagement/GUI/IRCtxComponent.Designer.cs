@@ -180,7 +180,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             this.tableLayoutPanelCtxMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 164F));
             this.tableLayoutPanelCtxMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelCtxMain.Controls.Add(this.groupBoxButtonsTable, 1, 3);
-            this.tableLayoutPanelCtxMain.Controls.Add(this.tableLayoutPanelMiddle, 0, 2);
+            this.tableLayoutPanelCtxMain.Controls.Add(this.tableLayoutPanelMiddle, 1, 2);
             this.tableLayoutPanelCtxMain.Controls.Add(this.panelImgContainer, 0, 2);
             this.tableLayoutPanelCtxMain.Controls.Add(this.labelImgRemote, 0, 1);
             this.tableLayoutPanelCtxMain.Controls.Add(this.panelCtxCommands, 1, 4);
