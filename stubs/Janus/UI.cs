@@ -193,7 +193,8 @@ namespace Janus.Windows.UI.StatusBar
         private readonly Dictionary<UIStatusBarPanel, Label> _labels = new Dictionary<UIStatusBarPanel, Label>();
         private readonly ToolTip _toolTip = new ToolTip();
 
-        public UIStatusBar() { Panels = new UIStatusBarPanelCollection(this); Height = 23; }
+        /// <summary>Docked at the bottom of its form by default, like a status bar.</summary>
+        public UIStatusBar() { Panels = new UIStatusBarPanelCollection(this); Dock = DockStyle.Bottom; Height = 23; }
 
         public Size ImageSize { get; set; }
         public UIStatusBarPanelCollection Panels { get; private set; }
