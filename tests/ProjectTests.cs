@@ -124,12 +124,15 @@ namespace Tests
         {
             string project = NewProject("salvata", false);
             ProjectFileManager manager = AppHelper.PrjManager;
+            Janus.Windows.UI.StatusBar.UIStatusBarPanel fileName = ((Janus.Windows.UI.StatusBar.UIStatusBar)App.Form.Controls.Find("uiStatusBar", true)[0]).Panels["filename"];
             manager.SetPrjModified();
             Assert.True(manager.IsModified());
             Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, manager.GetCurrentstatus());
+            Assert.Equal(project + "*", fileName.Text);
             bool cancel, discard;
             manager.Save(false, out cancel, out discard, false);
             Assert.False(manager.IsModified());
+            Assert.Equal(project, fileName.Text);
             Assert.True(File.Exists(project));
 
         }
