@@ -37,11 +37,7 @@ namespace CalraVia.Protocol.BtESUWizardV3
 {
     public enum OperationType { requestDeviceInfo, download, upload, updateFirmware }
 
-    public class DeviceInfo
-    {
-        public string DeviceId { get; set; }
-        public string Firmware { get; set; }
-    }
+    public class DeviceInfo { }
 
     /// <summary>What one device sends and receives: the Tx files with their rules and folders,
     /// the Rx configuration and, after an upload, the files received.</summary>
@@ -50,8 +46,7 @@ namespace CalraVia.Protocol.BtESUWizardV3
         internal readonly List<BTFileInfo> FileListTx = new List<BTFileInfo>();
         internal readonly Dictionary<string, BTFileInfo> RxExtras = new Dictionary<string, BTFileInfo>();
         internal readonly Dictionary<int, ExtraFileRule.TxActionVal> RulesTx = new Dictionary<int, ExtraFileRule.TxActionVal>();
-        internal bool RxConf;
-        internal string RestoreFolder, ExtraPwd, ConfPwd;
+        internal string RestoreFolder, ExtraPwd;
 
         public MultiDeviceInfo(int cfgIndex) { Id = cfgIndex; FileListRx = new List<BTFileInfo>(); }
 
@@ -74,7 +69,7 @@ namespace CalraVia.Protocol.BtESUWizardV3
             }
         }
 
-        public void SetCfgFileRxConf() { RxConf = true; RxExtras.Clear(); FileListRx = new List<BTFileInfo>(); }
+        public void SetCfgFileRxConf() { RxExtras.Clear(); FileListRx = new List<BTFileInfo>(); }
 
         public void SetCfgFileRx(BTFileInfo file, ExtraFileRule.RxActionVal action, string dir) { RxExtras[dir] = file; }
 
@@ -88,7 +83,6 @@ namespace CalraVia.Protocol.BtESUWizardV3
             RulesTx.Clear();
             RestoreFolder = folder;
             ExtraPwd = extraPwd;
-            ConfPwd = confPwd;
         }
 
         public void AddRuleTx(int dir, ExtraFileRule.TxActionVal action, bool flag) { RulesTx[dir] = action; }
@@ -99,7 +93,6 @@ namespace CalraVia.Protocol.BtESUWizardV3
     {
         private readonly XmlDocument _doc = new XmlDocument();
         private readonly XmlElement _root;
-        private readonly List<MultiDeviceInfo> _devices = new List<MultiDeviceInfo>();
 
         public XMLHelper(string title, string lang, string brand, string tempFolder, string servicePackFolder, string managedFirmwareVersion,
             string watershedVer, string btesu2Ver, string requestUploadVer, string confZipName, string logFolder, short logLevel,
@@ -131,10 +124,8 @@ namespace CalraVia.Protocol.BtESUWizardV3
 
         public void AddMultiDeviceInfo(MultiDeviceInfo info)
         {
-            _devices.Add(info);
             XmlElement dev = (XmlElement)_root.AppendChild(_doc.CreateElement("device"));
             dev.SetAttribute("id", info.Id.ToString());
-            dev.SetAttribute("rxConf", info.RxConf ? "1" : "0");
             dev.SetAttribute("extraPwd", info.ExtraPwd);
             dev.SetAttribute("restoreFolder", info.RestoreFolder);
             foreach (BTFileInfo f in info.FileListTx)
