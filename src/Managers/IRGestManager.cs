@@ -84,6 +84,7 @@ namespace calravia.TiIntMM.Managers
             {
                
                 UnassignEventHandlers();
+                _irGestComponent.Uninit();
                 _parentControl.Controls.Remove(_irGestComponent);
                 
             }

@@ -59,6 +59,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
         //ATTENZIONE: gestire attentamente quando uniniz viene chiamato
         public void Uninit()
         {
+            UnassignEventHandlers();
             UninitGestIRTabPage();
         }
 
@@ -196,8 +197,8 @@ namespace calravia.TiIntMM.IRManagement.GUI
 
                     panelGestIRPlaceHolder.Controls.Add(GestIrForm);
                 
-                    // Handlers are attached only when the form is created; the reuse branch keeps
-                    // the ones already attached.
+                    // Handlers are attached to this instance, here and in the reuse branch; Uninit
+                    // detaches them.
                     AssignEventHandlers();
                 }
                 else
@@ -209,6 +210,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
                     // The shared form may still sit in an earlier instance's panel; adding it here
                     // moves it into this one.
                     panelGestIRPlaceHolder.Controls.Add(GestIrForm);
+                    AssignEventHandlers();
                     // Reloads from the DAL, whose collections may have changed since the form last
                     // showed them.
                     LoadIRCommandsIntoGestIR();
