@@ -987,7 +987,7 @@ namespace calravia.TiIntMM.Managers
                     if (System.IO.Path.GetExtension(file) == ".xtz")
                     {
                         f.IsExtra = true;
-                        f.Pwd = "EXTRA_FILES_PASSWORD";
+                        f.Pwd = AppAttributes.ExtraPwd;
                         f.CreateExtraXMLFileInfo(AppFolderManager.GetFolder(FolderType.temporaryFolder));
                     }
                     else

@@ -11,10 +11,7 @@ namespace CalraVia.Core
     [Flags]
     public enum LogComponentLevels
     {
-        None = 0,
         OnlyToFile = 1,
-        Gui = 2,
-        Protocol = 4,
         ALL = 0xFF,
     }
 
@@ -98,7 +95,7 @@ namespace CalraVia.Core.Exceptions
 
         public int ErrorCode { get; private set; }
 
-        public string[] Args { get; private set; }
+        internal string[] Args { get; private set; }
     }
 }
 
@@ -121,7 +118,7 @@ namespace CalraVia.Core.Logging
             Log("log level " + _level);
         }
 
-        public void Log(string message)
+        private void Log(string message)
         {
             if (_level <= 0 || _file == null) return;
             File.AppendAllText(_file, string.Format("{0:yyyy-MM-dd HH:mm:ss} {1}{2}", DateTime.Now, message, Environment.NewLine), Encoding.UTF8);
@@ -133,15 +130,13 @@ namespace CalraVia.Core.Validation
 {
     public static class Validator
     {
-        /// <summary>False when the name holds a character a file name cannot hold (or, with
-        /// allowPath, a path cannot hold).</summary>
+        /// <summary>False when the name holds a character a file name cannot hold.</summary>
         public static bool CheckProjectName(string name, bool allowPath)
         {
             if (string.IsNullOrEmpty(name)) return false;
-            char[] invalid = allowPath ? Path.GetInvalidPathChars() : Path.GetInvalidFileNameChars();
-            if (name.IndexOfAny(invalid) >= 0) return false;
+            if (name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) return false;
             // Windows' forbidden characters too, so a project made here opens there.
-            return name.IndexOfAny(allowPath ? new[] { '<', '>', '"', '|', '?', '*' } : new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }) < 0;
+            return name.IndexOfAny(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }) < 0;
         }
 
         /// <summary>A description is not empty and holds no control or markup characters.</summary>
@@ -149,7 +144,7 @@ namespace CalraVia.Core.Validation
         {
             if (string.IsNullOrEmpty(text) || text.Trim().Length == 0) return false;
             foreach (char c in text)
-                if (char.IsControl(c) || c == '<' || c == '>' || c == '&' || c == '*' || c == '#') return false;
+                if (char.IsControl(c) || c == '<' || c == '>' || c == '&' || c == '"' || c == '*' || c == '#') return false;
             return true;
         }
     }
@@ -169,9 +164,7 @@ namespace CalraVia.Core.Validation.ProjectsValidity
         private readonly List<ValidityItem> _errors = new List<ValidityItem>();
         private readonly List<ValidityItem> _warnings = new List<ValidityItem>();
 
-        public void AddError(string description) { _errors.Add(new ValidityItem(description)); }
-
-        public void AddWarning(string description) { _warnings.Add(new ValidityItem(description)); }
+        internal void AddError(string description) { _errors.Add(new ValidityItem(description)); }
 
         public List<ValidityItem> GetErrors() { return _errors; }
 

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using CalraVia.Core;
 using CalraVia.GUI.Plugins.Common;
@@ -45,23 +46,23 @@ namespace CalraVia.GUI.CommonComponents.Misc
 {
     public delegate bool BackgroundOperationDelegate(Form parentForm, object[] args, BackgroundWorker worker, DoWorkEventArgs e);
 
-    public enum Result { Success, UserCancel, Error }
+    public enum Result { Success, UserCancel }
 
     public class MyOperationResult
     {
         public MyOperationResult(Result result) { OperationResult = result; }
 
         public Result OperationResult { get; private set; }
-
-        public Exception Error { get; set; }
     }
 
     /// <summary>Runs an operation on a BackgroundWorker behind a modal form with a progress bar;
-    /// Result is the MyOperationResult the operation left in e.Result (Success when it left none).</summary>
+    /// Result is the MyOperationResult the operation left in e.Result (Success when it left none);
+    /// an exception of the operation is thrown again by ShowDialog.</summary>
     public class ProgressForm : Form
     {
         private readonly BackgroundWorker _worker = new BackgroundWorker();
         private readonly ProgressBar _bar = new ProgressBar();
+        private Exception _error;
 
         public ProgressForm(BTThemeParser themeParser, BackgroundOperationDelegate operation, Form owner, string message, object[] args)
         {
@@ -80,9 +81,8 @@ namespace CalraVia.GUI.CommonComponents.Misc
             _worker.ProgressChanged += delegate (object s, ProgressChangedEventArgs e) { _bar.Value = Math.Min(100, Math.Max(0, e.ProgressPercentage)); };
             _worker.RunWorkerCompleted += delegate (object s, RunWorkerCompletedEventArgs e)
             {
-                if (e.Error != null)
-                    Result = new MyOperationResult(CalraVia.GUI.CommonComponents.Misc.Result.Error) { Error = e.Error };
-                else
+                _error = e.Error;
+                if (e.Error == null)
                     Result = e.Result as MyOperationResult ?? new MyOperationResult(CalraVia.GUI.CommonComponents.Misc.Result.Success);
                 DialogResult = DialogResult.OK;
                 Close();
@@ -92,24 +92,29 @@ namespace CalraVia.GUI.CommonComponents.Misc
         }
 
         public MyOperationResult Result { get; private set; }
+
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            DialogResult result = base.ShowDialog(owner);
+            if (_error != null) ExceptionDispatchInfo.Capture(_error).Throw();
+            return result;
+        }
     }
 }
 
 namespace CalraVia.GUI.CommonComponents.Plugins.AutomationAddress
 {
-    public enum AddressType { SINGLEOBJECT = 0, ALLOBJECTS, GROUP, ENVIRONMENT }
+    public enum AddressType { ALLOBJECTS = 1 }
 
     /// <summary>Edits an SCS automation address (WHERE): general ("0"), environment ("1".."9"),
     /// light point ("11".."99") or group ("#1".."#255"), and describes it.</summary>
     public class AutomationAddressUtility
     {
-        private readonly AddressType _type;
         private ArrayList _values = new ArrayList();
         private Response _response = Response.Cancel;
 
         public AutomationAddressUtility(string lang, bool readOnly, int value, AddressType addressType, bool allowGroups, bool allowEmpty)
         {
-            _type = addressType;
         }
 
         public void SetValues(ArrayList values) { _values = values ?? new ArrayList(); }
@@ -144,23 +149,10 @@ namespace CalraVia.GUI.CommonComponents.Plugins.AutomationAddress
                 f.Controls.AddRange(new Control[] { box, ok, cancel });
                 f.AcceptButton = ok;
                 f.CancelButton = cancel;
-                while (true)
-                {
-                    if (f.ShowDialog() != DialogResult.OK) { _response = Response.Cancel; return; }
-                    if (IsValid(box.Text.Trim())) break;
-                    MessageBox.Show(f, "Address not valid", f.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                if (f.ShowDialog() != DialogResult.OK) { _response = Response.Cancel; return; }
                 _values = new ArrayList { box.Text.Trim() };
                 _response = Response.OK;
             }
-        }
-
-        internal static bool IsValid(string where)
-        {
-            int n;
-            if (where.StartsWith("#")) return int.TryParse(where.Substring(1), out n) && n >= 1 && n <= 255;
-            if (!int.TryParse(where, out n) || n < 0) return false;
-            return where.Length == 1 || (where.Length == 2 && where[0] != '0' && where[1] != '0');
         }
     }
 }

@@ -505,7 +505,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
                 {
                     // Builds the visible description from the row's open command. The address
                     // comes from WHERE and the button text from WHAT. "[Sched]" is appended when
-                    // WHO is not automation. Example: "<address> - <button text> [Sched]".
+                    // WHO is not a plain scenario. Example: "<address> - <button text> [Sched]".
                     string open = e.Row.Cells["open"].Value.ToString();
                     parser.Parse(open);
 
@@ -516,7 +516,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
                     string address = automationAddressParser.GetDescription();
 
                     //gestisco il sensore del comando
-                    string sched = (parser.GetWHO() == CalraVia.Core.Parsers.OPEN.OpenParser.WHO.AUTOMATION) ? string.Empty : "[Sched]";
+                    string sched = (parser.GetWHO() == CalraVia.Core.Parsers.OPEN.OpenParser.WHO.Scenarios) ? string.Empty : "[Sched]";
 
                     e.Row.Cells["scenDesc"].Text = string.Format("{0} - {1} {2}", address, GenericUtility.RM.GetString("ir.gui.irScenManager.form.button", parser.GetWHAT()), sched);
                     // The sequence name is looked up by the hidden IDSeq value on each row format.
