@@ -11,7 +11,6 @@ namespace calravia.TiIntMM
     /// </summary>
     public partial class NewProject : Office2007Form
     {
-        private readonly NewProjectContext _context;
         private readonly string _fileExtension;
 
         /// <summary>
@@ -23,7 +22,6 @@ namespace calravia.TiIntMM
         public NewProject(NewProjectContext context, string defaultFolder, string fileExtension)
         {
             InitializeComponent();
-            _context = context;
             _fileExtension = fileExtension;
             InitCaptions();
             ThemeParser.ApplyTheme(this);
@@ -35,7 +33,7 @@ namespace calravia.TiIntMM
 
         private void InitCaptions()
         {
-            Text = RM.GetString(_context == NewProjectContext.afterUpload ? "tiintmm.newProjectForm.titleAfterUpload" : "tiintmm.newProjectForm.title");
+            Text = RM.GetString("tiintmm.newProjectForm.title");
             labelHeader.Text = RM.GetString("tiintmm.newProjectForm.header.text");
             labelName.Text = RM.GetString("tiintmm.newProjectForm.labelName.text");
             labelPath.Text = RM.GetString("tiintmm.defaultFolderForm.labelPath.text");

@@ -12,8 +12,6 @@ namespace AMS.Profile
 
         public Ini(string fileName) { _fileName = fileName; }
 
-        public string Name { get { return _fileName; } }
-
         public bool HasEntry(string section, string entry) { return GetValue(section, entry) != null; }
 
         public object GetValue(string section, string entry)

@@ -24,7 +24,7 @@ namespace CalraVia.BTGUI
 
     public class BTGUI : UserControl
     {
-        public const string DefaultSection = "/configuratore/gui";
+        private const string DefaultSection = "/configuratore/gui";
 
         private XmlDocument _conf;
         private string _confFile, _section;
@@ -36,8 +36,6 @@ namespace CalraVia.BTGUI
         public event DrawingInProgressEventHandler DrawEnded;
         public event ProjectValidationCompletedHandler ProjectValidationCompleted;
         public event NewCfgFileGeneratedHandler NewCfgFileGenerated;
-
-        public string PluginsDataRepository { get; private set; }
 
         public void Init(BTThemeParser themeParser, TxtResourceManager rm, string btguiConfigFile, string confFile, string guiFile, string navigationFile,
             string tempFolder, string skinsRepository, string skinContentFolder, string lang, int p10, bool p11, string skinName, int logLevel,
@@ -53,7 +51,7 @@ namespace CalraVia.BTGUI
             if (themeParser != null) themeParser.ApplyTheme(this);
         }
 
-        public void SetPluginsDataRepository(string folder) { PluginsDataRepository = folder; }
+        public void SetPluginsDataRepository(string folder) { }
 
         /// <summary>Draws a row for each value of the section.</summary>
         public void InitProject()

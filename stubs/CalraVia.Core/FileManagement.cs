@@ -42,7 +42,7 @@ namespace CalraVia.Core.FileManagement
 
     public static class ExtraFileManager
     {
-        public const string DescriptionEntry = "extra.xml";
+        private const string DescriptionEntry = "extra.xml";
 
         /// <summary>Packs the files of sourceFolder and their description into
         /// tempFolder/&lt;info.Name&gt;.xtz, protected by password; returns its path.</summary>
@@ -68,7 +68,7 @@ namespace CalraVia.Core.FileManagement
         }
 
         /// <summary>The description packed in an extra package, or null when it has none.</summary>
-        public static ExtraXmlInfo ReadDescription(string package, string password)
+        internal static ExtraXmlInfo ReadDescription(string package, string password)
         {
             using (ZipFile zip = new ZipFile(package))
             {

@@ -9,9 +9,6 @@ namespace CalraVia.Core.Parsers.OPEN
         public enum WHO
         {
             Scenarios = 0,
-            Lighting = 1,
-            AUTOMATION = 2,
-            CEN = 15,
             Unknown = -1,
         }
 

@@ -12,7 +12,7 @@ namespace CalraVia.Core.Resources
 {
     public class TxtResourceManager
     {
-        public const string NoString = "NOSTRING";
+        private const string NoString = "NOSTRING";
 
         private readonly Dictionary<string, string> _strings;
 
@@ -28,10 +28,7 @@ namespace CalraVia.Core.Resources
             if (key == null || !_strings.TryGetValue(key, out text))
                 text = NoString;
             else if (args != null && args.Length > 0)
-            {
-                try { text = string.Format(text, args); }
-                catch (FormatException) { }
-            }
+                text = string.Format(text, args);
             return TextID ? string.Format("[{0}] {1}", key, text) : text;
         }
     }
@@ -61,7 +58,7 @@ namespace CalraVia.Core.Resources
                 if (line.Length == 0 || line[0] == '#') continue;
                 int eq = line.IndexOf('=');
                 if (eq <= 0) continue;
-                strings[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Replace("\\n", "\n").Replace("\\t", "\t");
+                strings[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Replace("\\n", "\n");
             }
             return strings;
         }

@@ -13,22 +13,22 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace CalraVia.Core.Utils
 {
-    public enum LogLevel { None = 0, Error = 1, Info = 2, Debug = 3 }
+    public enum LogLevel { None = 0 }
 
     public static class BTUtil
     {
-        /// <summary>DeleteContent (0) empties the folder, DeleteIfExists removes the folder itself,
-        /// DeleteOnlyFilesWithExtension removes only its files that have an extension.</summary>
-        public enum DeleteOptions { DeleteContent = 0, DeleteIfExists, DeleteOnlyFilesWithExtension }
+        /// <summary>DeleteIfExists removes the folder itself, DeleteOnlyFilesWithExtension removes
+        /// only its files that have an extension.</summary>
+        public enum DeleteOptions { DeleteIfExists = 1, DeleteOnlyFilesWithExtension }
 
         /// <summary>A file and the folder it takes inside a zip ("" for the root).</summary>
         public class MyZipEntry
         {
             public MyZipEntry(string file, string folderInZip) { File = file; FolderInZip = folderInZip ?? string.Empty; }
 
-            public string File { get; private set; }
+            internal string File { get; private set; }
 
-            public string FolderInZip { get; private set; }
+            internal string FolderInZip { get; private set; }
         }
 
         public static Assembly ResolveAssembly(object sender, ResolveEventArgs args, string modulesLocation)
@@ -44,22 +44,11 @@ namespace CalraVia.Core.Utils
             return regExps == null ? string.Empty : string.Concat(regExps.ToArray());
         }
 
-        /// <summary>True when every character of text lies in one of the character classes;
-        /// result is the class that matched, or the first character that none holds.</summary>
+        /// <summary>True when every character of text lies in one of the character classes.</summary>
         public static bool DoRegExpValidation(string text, List<string> regExps, out string result)
         {
             result = string.Empty;
-            foreach (string exp in regExps)
-            {
-                if (Regex.IsMatch(text ?? string.Empty, "^[" + exp + "]*$"))
-                {
-                    result = exp;
-                    return true;
-                }
-            }
-            foreach (char c in text)
-                if (!regExps.Exists(exp => Regex.IsMatch(c.ToString(), "^[" + exp + "]$"))) { result = c.ToString(); break; }
-            return false;
+            return regExps.Exists(exp => Regex.IsMatch(text ?? string.Empty, "^[" + exp + "]*$"));
         }
 
         public static string GetStringValueFromXML(string xmlFile, string xpath, string defaultValue)
@@ -111,10 +100,7 @@ namespace CalraVia.Core.Utils
                 foreach (ZipEntry entry in zip)
                 {
                     if (!entry.IsFile) continue;
-                    if (!string.IsNullOrEmpty(password) && !entry.IsCrypted) throw new ZipException("entry not protected: " + entry.Name);
-                    string name = keepFolders ? entry.Name : Path.GetFileName(entry.Name);
-                    string dest = Path.GetFullPath(Path.Combine(destFolder, name));
-                    if (!dest.StartsWith(Path.GetFullPath(destFolder))) throw new ZipException("entry outside the folder: " + entry.Name);
+                    string dest = Path.Combine(destFolder, keepFolders ? entry.Name : Path.GetFileName(entry.Name));
                     Directory.CreateDirectory(Path.GetDirectoryName(dest));
                     using (Stream s = zip.GetInputStream(entry))
                         Copy(s, dest);
@@ -154,10 +140,6 @@ namespace CalraVia.Core.Utils
                 case DeleteOptions.DeleteOnlyFilesWithExtension:
                     foreach (string f in Directory.GetFiles(path))
                         if (Path.HasExtension(f)) SafeDeleteFile(f);
-                    break;
-                default:
-                    foreach (string f in Directory.GetFiles(path)) SafeDeleteFile(f);
-                    foreach (string d in Directory.GetDirectories(path)) Directory.Delete(d, true);
                     break;
             }
         }

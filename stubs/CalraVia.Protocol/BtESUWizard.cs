@@ -29,7 +29,7 @@ namespace CalraVia.Protocol.BtESUWizardV3.Parameters
     {
         public enum TxActionVal { CheckCRC, IgnoreCRC }
 
-        public enum RxActionVal { None, UnCompress }
+        public enum RxActionVal { UnCompress }
     }
 }
 
@@ -45,7 +45,6 @@ namespace CalraVia.Protocol.BtESUWizardV3
     {
         internal readonly List<BTFileInfo> FileListTx = new List<BTFileInfo>();
         internal readonly Dictionary<string, BTFileInfo> RxExtras = new Dictionary<string, BTFileInfo>();
-        internal readonly Dictionary<int, ExtraFileRule.TxActionVal> RulesTx = new Dictionary<int, ExtraFileRule.TxActionVal>();
         internal string RestoreFolder, ExtraPwd;
 
         public MultiDeviceInfo(int cfgIndex) { Id = cfgIndex; FileListRx = new List<BTFileInfo>(); }
@@ -54,18 +53,17 @@ namespace CalraVia.Protocol.BtESUWizardV3
 
         public List<BTFileInfo> FileListRx { get; set; }
 
-        /// <summary>Moves the received files into folder (subFolder inside it when given).</summary>
+        /// <summary>Moves the received files into folder.</summary>
         public void UpdateRxFilesFolder(string folder, string subFolder)
         {
-            string dest = string.IsNullOrEmpty(subFolder) ? folder : Path.Combine(folder, subFolder);
-            Directory.CreateDirectory(dest);
+            Directory.CreateDirectory(folder);
             foreach (BTFileInfo f in FileListRx)
             {
                 if (!File.Exists(Path.Combine(f.Folder, f.Name))) continue;
-                string target = Path.Combine(dest, f.Name);
+                string target = Path.Combine(folder, f.Name);
                 if (File.Exists(target)) File.Delete(target);
                 File.Move(Path.Combine(f.Folder, f.Name), target);
-                f.Folder = dest;
+                f.Folder = folder;
             }
         }
 
@@ -80,12 +78,11 @@ namespace CalraVia.Protocol.BtESUWizardV3
         public void SetCfgRestoreFiles(string folder, string extraPwd, string confPwd, bool enabled)
         {
             FileListTx.Clear();
-            RulesTx.Clear();
             RestoreFolder = folder;
             ExtraPwd = extraPwd;
         }
 
-        public void AddRuleTx(int dir, ExtraFileRule.TxActionVal action, bool flag) { RulesTx[dir] = action; }
+        public void AddRuleTx(int dir, ExtraFileRule.TxActionVal action, bool flag) { }
     }
 
     /// <summary>Writes the operation into an XmlDocument and reads its results back.</summary>
@@ -100,21 +97,17 @@ namespace CalraVia.Protocol.BtESUWizardV3
         {
             _root = _doc.CreateElement("btesuWizard");
             _doc.AppendChild(_root);
-            _root.SetAttribute("title", title);
-            _root.SetAttribute("lang", lang);
             _root.SetAttribute("tempFolder", tempFolder);
             _root.SetAttribute("confZipName", confZipName);
-            _root.SetAttribute("managedFirmwareVersion", managedFirmwareVersion);
-            _root.SetAttribute("timeZone", timeZone);
         }
 
         public OperationType Operation { set { _root.SetAttribute("operation", value.ToString()); } }
 
-        public string DefaultAllowedProtocols { set { _root.SetAttribute("allowedProtocols", value); } }
+        public string DefaultAllowedProtocols { set { } }
 
-        public string CustomChecks { set { _root.SetAttribute("customChecks", value); } }
+        public string CustomChecks { set { } }
 
-        public void SetPasswords(string confPwd, string zipFrwPassword, params string[] ftp) { _root.SetAttribute("confPwd", confPwd); }
+        public void SetPasswords(string confPwd, string zipFrwPassword, params string[] ftp) { }
 
         public void SetDevice(string deviceCodeEthOpen, string deviceCodeUSB, string deviceID, int usbSerialTransferResultTimeoutFactor,
             int usbSerialDefaultReadTimeout, int usbSerialTxDelay, int retryDelayOnReboot)
@@ -163,8 +156,8 @@ namespace CalraVia.Protocol.BtESUWizardV3
 
     public class BtESUWizard
     {
-        public const string DeviceFolderVariable = "TIINTMM_DEVICE";
-        public const string DeviceInfoFile = "device.xml";
+        private const string DeviceFolderVariable = "TIINTMM_DEVICE";
+        private const string DeviceInfoFile = "device.xml";
 
         public static BTThemeParser ThemeParser { get; set; }
 

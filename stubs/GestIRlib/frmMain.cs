@@ -1,10 +1,9 @@
 // Stand-in for GestIRlib, the IR command library with its learning device. The device is not
 // rebuilt: frmMain lists the commands of its database GestIR.bck (an XML list of commands, each
-// with its header and data in base64) with check boxes; Confirm raises OnIrCmdSelected with the
-// checked commands, or OnIrCmdNoSelected when none is checked.
+// with its header and data in base64) with check boxes; GetIrCommandSelected raises OnIrCmdSelected
+// with the checked commands, or OnIrCmdNoSelected when none is checked.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -29,11 +28,11 @@ namespace GestIRlib
 
     public class frmMain : Form
     {
-        public const string DatabaseFileName = "GestIR.bck";
+        private const string DatabaseFileName = "GestIR.bck";
 
         public enum enBrand { CALRAVIA, CALBERIX }
 
-        public enum enModeType { MMonitor, Standalone }
+        public enum enModeType { MMonitor }
 
         public delegate void OnIrCmdSelectedEventHandler(Collection IRCmdCollection);
 
@@ -43,7 +42,6 @@ namespace GestIRlib
         public event OnIrCmdNoSelectedEventHandler OnIrCmdNoSelected;
 
         private readonly CheckedListBox _list = new CheckedListBox();
-        private readonly Button _confirm = new Button();
         private int _max = int.MaxValue;
         private bool _loaded;
         private bool _inserting;
@@ -56,12 +54,7 @@ namespace GestIRlib
             _list.Dock = DockStyle.Fill;
             _list.CheckOnClick = true;
             _list.ItemCheck += List_ItemCheck;
-            _confirm.Name = "buttonConfirm";
-            _confirm.Text = "Confirm";
-            _confirm.Dock = DockStyle.Bottom;
-            _confirm.Click += delegate { GetIrCommandSelected(); };
             Controls.Add(_list);
-            Controls.Add(_confirm);
         }
 
         /// <summary>The list fills its parent: the size does not follow the content.</summary>
@@ -93,7 +86,7 @@ namespace GestIRlib
             base.OnLoad(e);
         }
 
-        public void ChangeUICulture(string culture) { UICulture = culture; _confirm.Text = culture == "it" ? "Conferma" : "Confirm"; }
+        public void ChangeUICulture(string culture) { UICulture = culture; }
 
         public void ResetCommandSelect()
         {

@@ -8,9 +8,9 @@ using Janus.Windows.UI.Dock;
 
 namespace Janus.Windows.EditControls
 {
-    public enum ButtonStyle { Normal, DropDownButton }
+    public enum ButtonStyle { DropDownButton = 1 }
 
-    public enum ImageHorizontalAlignment { Near, Center, Far }
+    public enum ImageHorizontalAlignment { Near, Center }
 
     /// <summary>A button showing an icon; a DropDownButton opens its DropDownContextMenu on click.</summary>
     public class UIButton : Button

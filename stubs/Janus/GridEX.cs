@@ -12,14 +12,14 @@ using System.Windows.Forms;
 
 namespace Janus.Windows.GridEX
 {
-    public enum TextAlignment { Empty, Near, Center, Far }
-    public enum EditType { Default, NoEdit, TextBox, Spin }
-    public enum InheritableBoolean { Default, True, False }
-    public enum TriState { Empty, True, False }
-    public enum ColumnCompareTarget { Value, Text }
-    public enum RowType { Record, GroupHeader, NewRecord }
-    public enum BackgroundImageDrawMode { Tile, Scale, VisibleArea, CenterTopToRightTop }
-    public enum ButtonAppearance { Regular, Flat }
+    public enum TextAlignment { Near, Center }
+    public enum EditType { NoEdit, Spin }
+    public enum InheritableBoolean { True }
+    public enum TriState { True }
+    public enum ColumnCompareTarget { Text }
+    public enum RowType { Record }
+    public enum BackgroundImageDrawMode { Scale, VisibleArea, CenterTopToRightTop }
+    public enum ButtonAppearance { Regular }
     public enum SelectionMode { SingleSelection, MultipleSelection }
 
     public delegate void RowActionEventHandler(object sender, RowActionEventArgs e);
@@ -92,12 +92,11 @@ namespace Janus.Windows.GridEX
 
         private static DataGridViewContentAlignment Align(TextAlignment a)
         {
-            return a == TextAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
-                : a == TextAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
+            return a == TextAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
         }
     }
 
-    public class GridEXColumnCollection : IEnumerable
+    public class GridEXColumnCollection
     {
         internal readonly List<GridEXColumn> Items = new List<GridEXColumn>();
 
@@ -105,8 +104,6 @@ namespace Janus.Windows.GridEX
         {
             get { return Items.Find(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }
         }
-
-        public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
     }
 
     public class GridEXTable
@@ -388,7 +385,7 @@ namespace Janus.Windows.GridEX.EditControls
     {
         public TextAlignment TextAlignment
         {
-            set { TextAlign = value == TextAlignment.Center ? HorizontalAlignment.Center : value == TextAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left; }
+            set { TextAlign = value == TextAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left; }
         }
     }
 }

@@ -2,7 +2,6 @@
 // Janus suite): Windows Forms controls and components written for this program from its callers.
 // Style-only properties are accepted and ignored.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,14 +9,14 @@ using System.Windows.Forms;
 
 namespace Janus.Windows.UI
 {
-    public enum InheritableBoolean { Default, True, False }
+    public enum InheritableBoolean { True, False }
 
-    public enum VisualStyle { Standard, VS2005, Office2003, Office2007 }
+    public enum VisualStyle { VS2005, Office2003 }
 }
 
 namespace Janus.Windows.UI.Dock
 {
-    public enum PanelVisualStyle { Standard, Office2003, Office2007 }
+    public enum PanelVisualStyle { Office2003, Office2007 }
 }
 
 namespace Janus.Windows.UI.CommandBars
@@ -33,7 +32,7 @@ namespace Janus.Windows.UI.CommandBars
 
     public class UICommand : Component
     {
-        public UICommand(string key) { Key = key; Enabled = InheritableBoolean.Default; }
+        public UICommand(string key) { Key = key; }
 
         public string Key { get; set; }
 
@@ -46,17 +45,15 @@ namespace Janus.Windows.UI.CommandBars
         public InheritableBoolean Enabled { get; set; }
     }
 
-    public class UICommandCollection : IEnumerable
+    public class UICommandCollection
     {
-        private readonly List<UICommand> _items = new List<UICommand>();
+        internal readonly List<UICommand> Items = new List<UICommand>();
 
-        public void AddRange(UICommand[] commands) { _items.AddRange(commands); }
+        public void AddRange(UICommand[] commands) { Items.AddRange(commands); }
 
-        public UICommand this[int index] { get { return _items[index]; } }
+        public UICommand this[int index] { get { return Items[index]; } }
 
-        public UICommand this[string key] { get { return _items.Find(c => c.Key == key); } }
-
-        public IEnumerator GetEnumerator() { return _items.GetEnumerator(); }
+        public UICommand this[string key] { get { return Items.Find(c => c.Key == key); } }
     }
 
     public class UIContextMenuCollection
@@ -122,7 +119,7 @@ namespace Janus.Windows.UI.CommandBars
         public void Show(Control control, Point point)
         {
             ContextMenuStrip strip = new ContextMenuStrip();
-            foreach (UICommand item in Commands)
+            foreach (UICommand item in Commands.Items)
             {
                 UICommand command = (CommandManager == null ? null : CommandManager.Commands[item.Key]) ?? item;
                 ToolStripMenuItem menuItem = new ToolStripMenuItem(string.IsNullOrEmpty(item.Text) ? command.Text : item.Text);
@@ -170,7 +167,7 @@ namespace Janus.Windows.UI.StatusBar
         private void Refresh() { if (Owner != null) Owner.UpdatePanel(this); }
     }
 
-    public class UIStatusBarPanelCollection : IEnumerable
+    public class UIStatusBarPanelCollection
     {
         private readonly UIStatusBar _owner;
         private readonly List<UIStatusBarPanel> _items = new List<UIStatusBarPanel>();
@@ -183,8 +180,6 @@ namespace Janus.Windows.UI.StatusBar
         }
 
         public UIStatusBarPanel this[string key] { get { return _items.Find(p => p.Key == key); } }
-
-        public IEnumerator GetEnumerator() { return _items.GetEnumerator(); }
     }
 
     /// <summary>A status bar showing each panel as a label with its text and image, by key.</summary>

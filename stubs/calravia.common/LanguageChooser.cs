@@ -23,7 +23,6 @@ namespace calravia.common.BTLanguageChooser
             foreach (string lang in (availableLanguages ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 _list.Items.Add(lang.Trim());
             _list.SelectedItem = currentLang;
-            _list.DoubleClick += delegate { if (_list.SelectedItem != null) { DialogResult = DialogResult.OK; } };
             Button ok = new Button { Name = "buttonOk", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(70, 160) };
             Button cancel = new Button { Name = "buttonCancel", Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(155, 160) };
             Controls.AddRange(new Control[] { _list, ok, cancel });
@@ -35,7 +34,6 @@ namespace calravia.common.BTLanguageChooser
         public string SelectedLanguage
         {
             get { return _list.SelectedItem as string; }
-            set { _list.SelectedItem = value; }
         }
     }
 }

@@ -81,7 +81,7 @@ namespace calravia.common.BTLocalizer
     public class LocalizationGUILauncher : ILocalizationGUILauncher
     {
         /// <summary>The packages the stand-in server offers.</summary>
-        public static readonly List<LPZFile> Catalogue = new List<LPZFile>
+        private static readonly List<LPZFile> Catalogue = new List<LPZFile>
         {
             new LPZFile("Western European", new SupportedLanguage("en", @"\u0020-\u007E"), new SupportedLanguage("it", @"\u0020-\u007E", @"\u00A0-\u00FF"),
                 new SupportedLanguage("fr", @"\u0020-\u007E", @"\u00A0-\u00FF"), new SupportedLanguage("de", @"\u0020-\u007E", @"\u00A0-\u00FF")),

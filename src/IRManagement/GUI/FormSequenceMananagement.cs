@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CalraVia.Core.Utils;
 using CalraVia.Core.Validation;
 using DevComponents.DotNetBar;
 
 namespace calravia.TiIntMM.IRManagement.GUI
 {
     /// <summary>
-    /// Maschera per il nome di una sequenza IR. Il nome non può essere vuoto e i suoi caratteri
-    /// devono stare negli intervalli Unicode del localizzatore (se ce ne sono).
+    /// Maschera per il nome di una sequenza IR. Il nome non può essere vuoto né contenere
+    /// caratteri non ammessi in una descrizione.
     /// </summary>
     public class FormSequenceMananagement : Office2007Form
     {
@@ -19,7 +18,6 @@ namespace calravia.TiIntMM.IRManagement.GUI
         }
 
         private readonly Control _parentControl;
-        private readonly List<string> _locRegExps;
         private TextBox textBoxName;
         private Label labelName;
         private Janus.Windows.EditControls.UIButton buttonOk;
@@ -28,7 +26,6 @@ namespace calravia.TiIntMM.IRManagement.GUI
 
         public FormSequenceMananagement(Control parent, SequenceNameAction action, List<string> locRegExps) {
             _parentControl = parent;
-            _locRegExps = locRegExps;
             InitializeComponent();
             labelName.Text = GenericUtility.RM.GetString("ir.gui.seqManager.gridSeq.colCaption.name");
             Text = GenericUtility.RM.GetString("ir.gui.seqManager.tooltip.renameSequence");
@@ -80,13 +77,8 @@ namespace calravia.TiIntMM.IRManagement.GUI
         }
 
         private void buttonOk_Click(object sender, EventArgs e) {
-            string found;
             if (!Validator.CheckGenericDescription(Value)) {
                 MessageBox.Show(_parentControl, GenericUtility.RM.GetString("ir.gui.irScenManager.form.descNotValid"), GenericUtility.RM.GetString("error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (_locRegExps != null && _locRegExps.Count > 0 && !BTUtil.DoRegExpValidation(Value, _locRegExps, out found)) {
-                MessageBox.Show(_parentControl, GenericUtility.RM.GetString("err.foundInvalidChars.sequences", Value), GenericUtility.RM.GetString("error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             _cancel = false;
