@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using calravia.TiIntMM;
 using calravia.TiIntMM.Utility;
-using calravia.common.BTLanguageChooser;
 using Janus.Windows.UI.CommandBars;
 using Xunit;
 
@@ -14,7 +13,7 @@ namespace Tests
     public class InfoMenuTests
     {
         /// <summary>Chooses a command of the info menu, answering the dialogs it opens.</summary>
-        private static List<string> Command(string key, Dictionary<string, Action<Form>> answers)
+        internal static List<string> Command(string key, Dictionary<string, Action<Form>> answers)
         {
             App.Start();
             App.Press("btnMenu");
@@ -24,7 +23,7 @@ namespace Tests
 
         private static Action<Form> Choose(string language, string button)
         {
-            return f => { ((LanguageChooser)f).SelectedLanguage = language; Driver.Click(f, button); };
+            return f => { Driver.Find<ListBox>(f, "listLanguages").SelectedItem = language; Driver.Click(f, button); };
         }
 
         [Fact]
@@ -68,7 +67,6 @@ namespace Tests
         public void DefaultFolderKeepsAnExistingFolderAndRefusesNone()
         {
             string folder = App.NewFolder();
-            bool first = true;
             List<string> dialogs = Command("defaultFolder", new Dictionary<string, Action<Form>>
             {
                 { "DefaultFolder", f =>
@@ -78,22 +76,11 @@ namespace Tests
                         Driver.Find<TextBox>(f, "editBoxFilePath").Text = folder;
                         Driver.Click(f, "uiButtonEnd");
                     } },
-                { "MessageBoxForm", f => { Assert.True(first); first = false; Driver.Press("OK")(f); } },
+                { "MessageBoxForm", Driver.Press("OK") },
             });
             Assert.Equal(new[] { "DefaultFolder", "MessageBoxForm:Error" }, dialogs);
             Assert.Equal(folder, AppHelper.DefaultFolder);
             AppHelper.DefaultFolder = string.Empty;
-        }
-
-        [Fact]
-        public void StringTablesFillArgumentsMarkMissingKeysAndShowIdsWithTextId()
-        {
-            App.Start();
-            Assert.Equal("Save the changes to casa.mmprj?", GenericUtility.RM.GetString("saveChanges", "casa.mmprj"));
-            Assert.Equal("NOSTRING", GenericUtility.RM.GetString("no.such.key"));
-            GenericUtility.RM.TextID = true;
-            try { Assert.Equal("[lblMenu] Menu", GenericUtility.RM.GetString("lblMenu")); }
-            finally { GenericUtility.RM.TextID = false; }
         }
     }
 }

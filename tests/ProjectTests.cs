@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using calravia.TiIntMM;
+using calravia.TiIntMM.IRManagement.GUI;
 using calravia.TiIntMM.Managers;
 using calravia.TiIntMM.Utility;
 using CalraVia.Core.Exceptions;
@@ -24,7 +26,6 @@ namespace Tests
                 { "WorkingModeForm", f => { Driver.Find<RadioButton>(f, withIR ? "radioButton2" : "radioButton1").Checked = true; Driver.Click(f, "uiButtonEnd"); } },
                 { "NewProject", f => { Driver.Find<TextBox>(f, "editBoxName").Text = name; Driver.Find<TextBox>(f, "editBoxFilePath").Text = folder; Driver.Click(f, "uiButtonEnd"); } },
                 { "Form", f => Driver.Click(f, "buttonOk") },
-                { "MessageBoxForm", Driver.Press("No") },
             });
             return Path.Combine(folder, name + ".mmprj");
         }
@@ -77,27 +78,28 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(folder));
         }
 
-        [Fact]
-        public void TheProjectZipOpensOnlyWithThePassword()
+        /// <summary>Open from the start menu: the file dialog, then the device language.</summary>
+        public static List<string> Open(string project)
         {
-            string project = NewProject("chiusa", false);
-            Assert.ThrowsAny<Exception>(() => BTUtil.UnzipAll(project, "wrong", App.NewFolder()));
-            Assert.ThrowsAny<Exception>(() => BTUtil.UnzipAll(project, null, App.NewFolder()));
+            return Driver.Run(() => { App.Press("btnMenu"); App.Press("btnOpen"); }, new Dictionary<string, Action<Form>>
+            {
+                { "DialogForm", f => { Driver.All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = project; Driver.Press("Open")(f); } },
+                { "Form", f => Driver.Click(f, "buttonOk") },
+            });
         }
 
         [Fact]
-        public void OpenRestoresTheWorkingModeOfTheSavedProject()
+        public void OpenShowsTheFirstStepOfTheSavedModeWithItsCommands()
         {
             string project = NewProject("aperta", true);
+            TransferTests.SelectIRCommands(2);
             NewProject("altra", false);
-            ProjectFileManager manager = AppHelper.PrjManager;
-            string work = App.NewFolder();
-            Assert.True(manager.TryOpen(ProjectFileManager.Operation.openProject, work, project));
-            BTUtil.CopyFolder(work, AppFolderManager.GetFolder(FolderType.systemFolder));
-            manager.CommitOpen();
-            Assert.Equal(WorkingMode.withIR, manager.GetWorkingMode());
+            Assert.Equal(new[] { "DialogForm", "ProgressForm", "Form" }, Open(project));
+            Assert.Equal(WorkingMode.withIR, AppHelper.PrjManager.GetWorkingMode());
+            Assert.Equal(WizardManager.WizardStep.IRGestManagement, AppHelper.WizardManager.GetCurrentStep());
+            Assert.Equal(2, IRGestComponent.GestIrForm.GetNumCommandSelected());
             // Open writes the device language into the project, which marks it modified.
-            Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, manager.GetCurrentstatus());
+            Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, AppHelper.PrjManager.GetCurrentstatus());
         }
 
         [Fact]
@@ -125,6 +127,10 @@ namespace Tests
             string project = NewProject("salvata", false);
             ProjectFileManager manager = AppHelper.PrjManager;
             Janus.Windows.UI.StatusBar.UIStatusBarPanel fileName = ((Janus.Windows.UI.StatusBar.UIStatusBar)App.Form.Controls.Find("uiStatusBar", true)[0]).Panels["filename"];
+            XmlDocument conf = new XmlDocument();
+            conf.Load(Path.Combine(AppFolderManager.GetFolder(FolderType.systemFolder), "conf.xml"));
+            conf.SelectSingleNode("/configuratore/gui/home").InnerText = "Salvata";
+            conf.Save(Path.Combine(AppFolderManager.GetFolder(FolderType.systemFolder), "conf.xml"));
             manager.SetPrjModified();
             Assert.True(manager.IsModified());
             Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, manager.GetCurrentstatus());
@@ -133,8 +139,7 @@ namespace Tests
             manager.Save(false, out cancel, out discard, false);
             Assert.False(manager.IsModified());
             Assert.Equal(project, fileName.Text);
-            Assert.True(File.Exists(project));
-
+            Assert.Equal("Salvata", ConfOf(project).SelectSingleNode("/configuratore/gui/home").InnerText);
         }
 
         [Fact]

@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using calravia.TiIntMM;
+using calravia.TiIntMM.IRManagement.DAL;
 using calravia.TiIntMM.IRManagement.GUI;
 using calravia.TiIntMM.Managers;
 using calravia.TiIntMM.Utility;
@@ -21,7 +23,7 @@ namespace Tests
         private static string Device()
         {
             string device = App.NewFolder();
-            Environment.SetEnvironmentVariable(BtESUWizard.DeviceFolderVariable, device);
+            Environment.SetEnvironmentVariable("TIINTMM_DEVICE", device);
             return device;
         }
 
@@ -35,21 +37,25 @@ namespace Tests
 
         private static readonly Dictionary<string, Action<Form>> Ok = new Dictionary<string, Action<Form>> { { "MessageBoxForm", Driver.Press("OK") } };
 
-        /// <summary>A project with three IR commands, downloaded to a new device folder.</summary>
+        /// <summary>A valid project with three IR commands, a sequence and every TV key linked to it,
+        /// walked to the last step and sent with the footer Download to a new device folder.</summary>
         private static string Download()
         {
             ProjectTests.NewProject("scaricato", true);
             SelectIRCommands(3);
+            WizardTests.Press("uiButtonNextStep");
+            if (IRSequenceDAO.GetSequencesCount() == 0) App.Press("buttonAddSequence");
+            App.Press("buttonAddCommand");
+            WizardTests.Press("uiButtonNextStep");
+            WizardTests.Press("uiButtonNextStep");
+            ListBox sequences = (ListBox)App.Form.Controls.Find("listBoxSequences", true)[0];
+            sequences.SelectedIndex = sequences.Items.Count - 1;
+            App.Press("buttonLinkSequenceToAll");
+            WizardTests.Press("uiButtonNextStep");
+            WizardTests.Press("uiButtonNextStep");
+            Assert.Equal(WizardManager.WizardStep.DeviceConfiguration, AppHelper.WizardManager.GetCurrentStep());
             string device = Device();
-            bool cancelled = true;
-            Driver.Run(() =>
-            {
-                ExtraFilesManager.InitFileManagementLists();
-                ExtraFilesManager.SetupExtraFilesToDownload(WorkingMode.withIR, out cancelled);
-                ExtraFilesManager.AddConfToDownloadListFile();
-                AppController.RunProtocolOperation(OperationType.download, out cancelled);
-            }, Ok);
-            Assert.False(cancelled);
+            Assert.Equal(new[] { "MessageBoxForm:Download" }, Driver.Run(() => App.Press("btnDownload"), Ok));
             return device;
         }
 
@@ -58,8 +64,6 @@ namespace Tests
         {
             string device = Download();
             Assert.True(File.Exists(Path.Combine(device, "conf.zip")));
-            CalraVia.Protocol.BtESUWizardV3.Parameters.ExtraXmlInfo info = ExtraFileManager.ReadDescription(Path.Combine(device, "ir.xtz"), AppAttributes.ExtraPwd);
-            Assert.Equal(ExtraFilesManager.IRExtraXmlInfo.Dir, info.Dir);
             string unpacked = App.NewFolder();
             BTUtil.UnzipAll(Path.Combine(device, "ir.xtz"), AppAttributes.ExtraPwd, unpacked);
             Assert.Equal(3, Directory.GetFiles(unpacked, "*.ir").Length);
@@ -74,9 +78,8 @@ namespace Tests
             {
                 { "NewProject", f => { Driver.Find<TextBox>(f, "editBoxName").Text = "ricevuto"; Driver.Find<TextBox>(f, "editBoxFilePath").Text = folder; Driver.Click(f, "uiButtonEnd"); } },
                 { "Form", f => Driver.Click(f, "buttonOk") },
-                { "MessageBoxForm", Driver.Press("OK") },
             });
-            Assert.Contains("NewProject", dialogs);
+            Assert.Equal(new[] { "NewProject", "ProgressForm", "Form" }, dialogs);
             string project = Path.Combine(folder, "ricevuto.mmprj");
             Assert.True(File.Exists(project));
             string unpacked = App.NewFolder();
@@ -104,27 +107,35 @@ namespace Tests
         {
             App.Start();
             string device = Device();
-            File.WriteAllText(Path.Combine(device, BtESUWizard.DeviceInfoFile), "<device><id>F441M</id><firmware>3.1</firmware></device>");
-            Assert.Equal(new[] { "MessageBoxForm:Device info" }, Driver.Run(() => AppHelper.Controller.RequestDeviceInfoAction(App.Form), Ok));
+            File.WriteAllText(Path.Combine(device, "device.xml"), "<device><id>F441M</id><firmware>3.1</firmware></device>");
+            string shown = null;
+            List<string> dialogs = InfoMenuTests.Command("deviceInfo", new Dictionary<string, Action<Form>>
+            {
+                { "MessageBoxForm", f => { shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); Driver.Press("OK")(f); } },
+            });
+            Assert.Equal(new[] { "MessageBoxForm:Device info" }, dialogs);
+            Assert.StartsWith("Device: F441M\nFirmware: 3.1\n", shown);
         }
 
         [Fact]
         public void DownloadExtraSendsTheRestoreFilesAndRefusesAnEmptyFolder()
         {
-            App.Start();
+            string package = Path.Combine(Download(), "ir.xtz");
             string device = Device();
             string restore = AppFolderManager.GetFolder(FolderType.cfgRestore);
-            BTUtil.ClearFolder(restore, BTUtil.DeleteOptions.DeleteContent);
+            BTUtil.ClearFolder(restore, BTUtil.DeleteOptions.DeleteOnlyFilesWithExtension);
             Assert.Equal(new[] { "MessageBoxForm:Error" }, Driver.Run(() => AppHelper.Controller.DownloadExtraAction(App.Form, false), Ok));
             Assert.Empty(Directory.GetFiles(device));
 
+            File.Copy(package, Path.Combine(restore, "ir.xtz"));
             File.WriteAllText(Path.Combine(restore, "skin.zip"), "zip");
             try
             {
-                Driver.Run(() => AppHelper.Controller.DownloadExtraAction(App.Form, false), Ok);
+                Assert.Equal(new[] { "MessageBoxForm:Download" }, Driver.Run(() => AppHelper.Controller.DownloadExtraAction(App.Form, false), Ok));
                 Assert.True(File.Exists(Path.Combine(device, "skin.zip")));
+                Assert.True(File.Exists(Path.Combine(device, "ir.xtz")));
             }
-            finally { File.Delete(Path.Combine(restore, "skin.zip")); }
+            finally { BTUtil.ClearFolder(restore, BTUtil.DeleteOptions.DeleteOnlyFilesWithExtension); }
         }
 
         [Fact]

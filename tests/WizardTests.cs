@@ -21,7 +21,7 @@ namespace Tests
         /// <summary>Presses a footer button, answering any message box with OK; returns the boxes seen.</summary>
         public static List<string> Press(string button)
         {
-            return Driver.Run(() => { App.Press(button); Application.DoEvents(); }, new Dictionary<string, Action<Form>> { { "MessageBoxForm", Driver.Press("OK") } });
+            return Driver.Run(() => { App.Press(button); Application.DoEvents(); }, new Dictionary<string, Action<Form>> { { "MessageBoxForm", Driver.Press("OK") } }, true);
         }
 
         private static TextBox Value(string container, int index)
@@ -86,12 +86,14 @@ namespace Tests
             Press("uiButtonNextStep");
             Press("uiButtonNextStep");
             Assert.Equal(Step.DeviceConfiguration, Current);
+            Control download = App.Form.Controls.Find("btnDownload", true)[0];
+            Assert.True(download.Enabled);
             Value("panelGenParsPlaceholder", 1).Text = "abc";
             Application.DoEvents();
             Assert.Equal(new[] { "Time zone" }, ValidityOf(ProjectModules.deviceParams).Errors);
-            // Download is refused: disabled when the step opened on an invalid project, an error otherwise.
-            Control download = App.Form.Controls.Find("btnDownload", true)[0];
-            Assert.Equal(download.Enabled ? new[] { "MessageBoxForm:Error" } : new string[0], Press("btnDownload"));
+            // The button follows the validity found when the step opens; a download of the now
+            // invalid project is refused with an error.
+            Assert.Equal(new[] { "MessageBoxForm:Error" }, Press("btnDownload"));
             Press("uiButtonPreviousStep");
             Press("uiButtonNextStep");
             Assert.Equal(Step.DeviceConfiguration, Current);
