@@ -28,7 +28,7 @@ namespace Tests
         }
 
         /// <summary>Checks the first commands of the IR library and confirms them with Next.</summary>
-        public static void SelectIRCommands(int count)
+        internal static void SelectIRCommands(int count)
         {
             CheckedListBox list = (CheckedListBox)IRGestComponent.GestIrForm.Controls.Find("listCommands", true)[0];
             for (int i = 0; i < count; i++) list.SetItemChecked(i, true);
