@@ -161,7 +161,7 @@ namespace CalraVia.Protocol.BtESUWizardV3
 
         public static BTThemeParser ThemeParser { get; set; }
 
-        public static string DeviceFolder
+        private static string DeviceFolder
         {
             get
             {
