@@ -6,13 +6,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using calravia.TiIntMM;
-using calravia.TiIntMM.IRManagement.DAL;
 using calravia.TiIntMM.IRManagement.GUI;
 using calravia.TiIntMM.Managers;
 using calravia.TiIntMM.Utility;
-using CalraVia.Core.FileManagement;
 using CalraVia.Core.Utils;
-using CalraVia.Protocol.BtESUWizardV3;
 using Xunit;
 
 namespace Tests
@@ -41,11 +38,7 @@ namespace Tests
         /// walked to the last step and sent with the footer Download to a new device folder.</summary>
         private static string Download()
         {
-            ProjectTests.NewProject("scaricato", true);
-            SelectIRCommands(3);
-            WizardTests.Press("uiButtonNextStep");
-            if (IRSequenceDAO.GetSequencesCount() == 0) App.Press("buttonAddSequence");
-            App.Press("buttonAddCommand");
+            IRTests.ProjectWithASequence("scaricato", 3);
             WizardTests.Press("uiButtonNextStep");
             WizardTests.Press("uiButtonNextStep");
             ListBox sequences = (ListBox)App.Form.Controls.Find("listBoxSequences", true)[0];
