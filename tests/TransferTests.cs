@@ -35,10 +35,10 @@ namespace Tests
         private static readonly Dictionary<string, Action<Form>> Ok = new Dictionary<string, Action<Form>> { { "MessageBoxForm", Driver.Press("OK") } };
 
         /// <summary>A valid project with three IR commands, a sequence and every TV key linked to it,
-        /// walked to the last step and sent with the footer Download to a new device folder.</summary>
-        private static string Download()
+        /// walked through every step to the last one.</summary>
+        internal static void ValidProjectOnTheLastStep(string name)
         {
-            IRTests.ProjectWithASequence("scaricato", 3);
+            IRTests.ProjectWithASequence(name, 3);
             WizardTests.Press("uiButtonNextStep");
             WizardTests.Press("uiButtonNextStep");
             ListBox sequences = (ListBox)App.Form.Controls.Find("listBoxSequences", true)[0];
@@ -47,6 +47,12 @@ namespace Tests
             WizardTests.Press("uiButtonNextStep");
             WizardTests.Press("uiButtonNextStep");
             Assert.Equal(WizardManager.WizardStep.DeviceConfiguration, AppHelper.WizardManager.GetCurrentStep());
+        }
+
+        /// <summary>The valid project sent with the footer Download to a new device folder.</summary>
+        private static string Download()
+        {
+            ValidProjectOnTheLastStep("scaricato");
             string device = Device();
             Assert.Equal(new[] { "MessageBoxForm:Download" }, Driver.Run(() => App.Press("btnDownload"), Ok));
             return device;

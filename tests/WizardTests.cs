@@ -82,10 +82,8 @@ namespace Tests
         [Fact]
         public void AnInvalidDeviceParameterIsListedAndDownloadFollowsValidityOnTheLastStep()
         {
-            ProjectTests.NewProject("dispositivo", false);
-            Press("uiButtonNextStep");
-            Press("uiButtonNextStep");
-            Assert.Equal(Step.DeviceConfiguration, Current);
+            // Every step is visited, so no module keeps a validity from an earlier project.
+            TransferTests.ValidProjectOnTheLastStep("dispositivo");
             Control download = App.Form.Controls.Find("btnDownload", true)[0];
             Assert.True(download.Enabled);
             Value("panelGenParsPlaceholder", 1).Text = "abc";
