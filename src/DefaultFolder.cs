@@ -30,8 +30,11 @@ namespace calravia.TiIntMM
 
             // applica tema
             ThemeParser.ApplyTheme(this);
+            // The handler is attached first, so every later assignment of the path box, here or
+            // from the folder browser, also copies the folder into _filePath.
+            editBoxFilePath.TextChanged += editBoxFilePath_TextChanged;
             // Returns early when no folder is given or the folder no longer exists. The path box
-            // and _filePath then stay empty, and the TextChanged handler below is not attached.
+            // and _filePath then stay empty.
             if (string.IsNullOrEmpty(defaultFolder))
             {
                 return;
@@ -41,9 +44,6 @@ namespace calravia.TiIntMM
                 return;
             }
 
-            // The handler is attached before Text is assigned, so the assignment on the next line
-            // also copies the folder into _filePath.
-            editBoxFilePath.TextChanged += editBoxFilePath_TextChanged;
             editBoxFilePath.Text = defaultFolder;
         }
 

@@ -634,6 +634,7 @@ namespace calravia.TiIntMM
                     Splash frmSplash = new Splash(false);
                     frmSplash.NoTimer = true;
                     frmSplash.ShowDialog(this);
+                    frmSplash.Dispose();
                     break;
 
                 case "language":
@@ -658,6 +659,7 @@ namespace calravia.TiIntMM
                         case DialogResult.Cancel:
                             break;
                     }
+                    dlgDefautlFolder.Dispose();
                     break;
 
                 case "deviceInfo":

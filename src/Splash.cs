@@ -335,8 +335,8 @@ namespace calravia.TiIntMM
                 AppAttributes.UsbSerialTxDelay = Int32.Parse(GenericUtility.PropertyParser.GetProperty(@"appParams/protocol/device/tuning/usbSerialTxDelay"));
 
                 AppAttributes.WatershedVer = GenericUtility.PropertyParser.GetProperty(@"appParams/protocol/watershedVer");
-                AppAttributes.RequestUploadVer = GenericUtility.PropertyParser.GetProperty(@"appParams/protocol/btesu2Ver");
-                AppAttributes.BTESU2Ver = GenericUtility.PropertyParser.GetProperty(@"appParams/protocol/requestUploadVer");
+                AppAttributes.RequestUploadVer = GenericUtility.PropertyParser.GetProperty(@"appParams/protocol/requestUploadVer");
+                AppAttributes.BTESU2Ver = GenericUtility.PropertyParser.GetProperty(@"appParams/protocol/btesu2Ver");
                 AppAttributes.ManagedFirmwareVersion = GenericUtility.PropertyParser.GetIntProperty(@"appParams/protocol/managedFirmwareVersion");
                 AppAttributes.UsbVidsPids = GenericUtility.PropertyParser.GetNodeChildrenAttributeValueList(@"appParams/protocol/usbVidsPids", "value");
 
@@ -429,8 +429,8 @@ namespace calravia.TiIntMM
 		}
 		/// <summary>
 		/// The main form opens on the first tick after initialization completes, so at least 10
-		/// seconds after activation. After a failure the timer is disabled and the main form never
-		/// opens.
+		/// seconds after activation. After a failure the timer is disabled, the main form never
+		/// opens and the splash closes.
 		/// </summary>
 		private void Timer_Tick(object sender, EventArgs e)
 		{
@@ -451,8 +451,9 @@ namespace calravia.TiIntMM
 		private void Splash_Activated(object sender, EventArgs e)
 		{
 			// The error message box takes focus, and closing it reactivates the splash; this flag
-			// stops initialization from starting a second time.
-			if (_onError) //Used to avoid double beginning if first run with error
+			// stops initialization from starting a second time, as AllFinished does once it has
+			// run.
+			if (_onError || AllFinished) //Used to avoid double beginning if first run with error
 				return;
 
 			try
@@ -505,6 +506,8 @@ namespace calravia.TiIntMM
 					else
 						MessageBox.Show(string.Format("Internal error:\n{0}\n{1}", exc.Message, exc.StackTrace), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);	
 				}
+				// The main form cannot open, so the splash closes and the program ends.
+				Close();
 			}
 		}
 

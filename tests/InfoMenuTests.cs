@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using calravia.TiIntMM;
+using calravia.TiIntMM.Managers;
 using calravia.TiIntMM.Utility;
 using Janus.Windows.UI.CommandBars;
 using Xunit;
@@ -66,18 +67,27 @@ namespace Tests
         [Fact]
         public void DefaultFolderKeepsAnExistingFolderAndRefusesNone()
         {
+            App.Start();
             string folder = App.NewFolder();
-            List<string> dialogs = Command("defaultFolder", new Dictionary<string, Action<Form>>
+            // The form opens on the project home, or on an empty path when that folder is missing.
+            string home = AppFolderManager.GetFolder(FolderType.projectHome);
+            Directory.Move(home, home + ".moved");
+            List<string> dialogs;
+            try
             {
-                { "DefaultFolder", f =>
-                    {
-                        Driver.Find<TextBox>(f, "editBoxFilePath").Text = Path.Combine(folder, "missing");
-                        Driver.Click(f, "uiButtonEnd");
-                        Driver.Find<TextBox>(f, "editBoxFilePath").Text = folder;
-                        Driver.Click(f, "uiButtonEnd");
-                    } },
-                { "MessageBoxForm", Driver.Press("OK") },
-            });
+                dialogs = Command("defaultFolder", new Dictionary<string, Action<Form>>
+                {
+                    { "DefaultFolder", f =>
+                        {
+                            Driver.Find<TextBox>(f, "editBoxFilePath").Text = Path.Combine(folder, "missing");
+                            Driver.Click(f, "uiButtonEnd");
+                            Driver.Find<TextBox>(f, "editBoxFilePath").Text = folder;
+                            Driver.Click(f, "uiButtonEnd");
+                        } },
+                    { "MessageBoxForm", Driver.Press("OK") },
+                });
+            }
+            finally { Directory.Move(home + ".moved", home); }
             Assert.Equal(new[] { "DefaultFolder", "MessageBoxForm:Error" }, dialogs);
             Assert.Equal(folder, AppHelper.DefaultFolder);
             AppHelper.DefaultFolder = string.Empty;

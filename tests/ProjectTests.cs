@@ -78,14 +78,17 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(folder));
         }
 
-        /// <summary>Open from the start menu: the file dialog, then the device language.</summary>
-        public static List<string> Open(string project)
+        /// <summary>Open from the start menu: the file dialog, then the device language (and the
+        /// error box, when one is expected).</summary>
+        public static List<string> Open(string project, bool withError = false)
         {
-            return Driver.Run(() => { App.Press("btnMenu"); App.Press("btnOpen"); }, new Dictionary<string, Action<Form>>
+            Dictionary<string, Action<Form>> answers = new Dictionary<string, Action<Form>>
             {
                 { "DialogForm", f => { Driver.All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = project; Driver.Press("Open")(f); } },
                 { "Form", f => Driver.Click(f, "buttonOk") },
-            });
+            };
+            if (withError) answers.Add("MessageBoxForm", Driver.Press("OK"));
+            return Driver.Run(() => { App.Press("btnMenu"); App.Press("btnOpen"); }, answers);
         }
 
         [Fact]
@@ -100,6 +103,17 @@ namespace Tests
             Assert.Equal(2, IRGestComponent.GestIrForm.GetNumCommandSelected());
             // Open writes the device language into the project, which marks it modified.
             Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, AppHelper.PrjManager.GetCurrentstatus());
+
+            // A project whose IR package lacks a command's file opens with an error, not a half-built step.
+            string folder = App.NewFolder(), ir = App.NewFolder();
+            BTUtil.UnzipAll(project, AppAttributes.defaultPwd, folder);
+            BTUtil.UnzipAll(Path.Combine(folder, "ir.zip"), AppAttributes.defaultPwd, ir);
+            File.Delete(Path.Combine(ir, "ir2.ir"));
+            BTUtil.Zip(Path.Combine(folder, "ir.zip"), AppAttributes.defaultPwd, ir, "*.ir");
+            BTUtil.Zip(project, AppAttributes.defaultPwd, folder, "*");
+            AppHelper.PrjManager.ResetPrjModified();
+            Assert.Equal(new[] { "DialogForm", "ProgressForm", "Form", "MessageBoxForm:Error" }, Open(project, true));
+            AppHelper.PrjManager.ResetPrjModified();
         }
 
         [Fact]
@@ -145,7 +159,7 @@ namespace Tests
         [Fact]
         public void ExitAsksToSaveAModifiedProjectAndCancelKeepsTheProgramOpen()
         {
-            NewProject("uscita", false);
+            string project = NewProject("uscita", false);
             AppHelper.PrjManager.SetPrjModified();
             bool exited = true;
             List<string> dialogs = Driver.Run(() => exited = AppHelper.Controller.Exit(), new Dictionary<string, Action<Form>>
@@ -155,6 +169,17 @@ namespace Tests
             Assert.False(exited);
             Assert.Equal(new[] { "MessageBoxForm:Warning" }, dialogs);
             Assert.True(App.Form.Visible);
+
+            // A save that fails, here into a folder removed meanwhile, is reported and keeps it open too.
+            Directory.Delete(Path.GetDirectoryName(project), true);
+            dialogs = Driver.Run(() => exited = AppHelper.Controller.Exit(), new Dictionary<string, Action<Form>>
+            {
+                { "MessageBoxForm", f => Driver.Press(f.Text == "Warning" ? "Yes" : "OK")(f) },
+            });
+            Assert.False(exited);
+            Assert.Equal(new[] { "MessageBoxForm:Warning", "MessageBoxForm:Error" }, dialogs);
+            Assert.True(App.Form.Visible);
+            AppHelper.PrjManager.ResetPrjModified();
         }
     }
 }

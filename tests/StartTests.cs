@@ -58,6 +58,7 @@ namespace Tests
             Assert.Equal(ApplicationID.INTMM, AppAttributes.AppID);
             Assert.Equal("TiIntMM", AppAttributes.SoftwareFriendlyName);
             Assert.Equal("en;it", AppAttributes.AvailableLanguages);
+            Assert.Equal(new[] { "1.1.0", "2.0.0" }, new[] { AppAttributes.RequestUploadVer, AppAttributes.BTESU2Ver });
             Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), AppAttributes.AppParamsXmlName)));
             Assert.True(Directory.Exists(AppFolderManager.GetFolder(FolderType.systemFolder)));
             Assert.Equal("en", GenericUtility.GetIniValue("Localization", "Language"));

@@ -131,8 +131,8 @@ namespace Tests
             try
             {
                 Assert.Equal(new[] { "MessageBoxForm:Download" }, Driver.Run(() => AppHelper.Controller.DownloadExtraAction(App.Form, false), Ok));
-                Assert.True(File.Exists(Path.Combine(device, "skin.zip")));
-                Assert.True(File.Exists(Path.Combine(device, "ir.xtz")));
+                // Only the restore files, not what the earlier download had queued.
+                Assert.Equal(new[] { "ir.xtz", "skin.zip" }, Directory.GetFiles(device).Select(Path.GetFileName).OrderBy(n => n));
             }
             finally { BTUtil.ClearFolder(restore, BTUtil.DeleteOptions.DeleteOnlyFilesWithExtension); }
         }

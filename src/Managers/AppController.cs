@@ -644,10 +644,10 @@ namespace calravia.TiIntMM.Managers
             ConvertUnicodeRanges(_selectedLPZ);
             List<string> unicodeRangeList = new List<string>();
             // Union of the per-language ranges in first-seen order, without duplicates. The
-            // package-level list is not included.
+            // package-level list is not included, and a language without a list adds nothing.
             foreach (BTLocalizerGUI.LocalizerWCF.SupportedLanguage suppLang in _selectedLPZ.SupportedLanguages)
             {
-                foreach (string range in suppLang.UnicodeRange)
+                foreach (string range in suppLang.UnicodeRange ?? new List<string>())
                 {
                     if (!unicodeRangeList.Contains(range))
                         unicodeRangeList.Add(range);
@@ -1009,6 +1009,12 @@ namespace calravia.TiIntMM.Managers
                             MessageBoxIcon.Error);
                 return;
             }
+            // The files found replace whatever an earlier transfer left in the lists.
+            ExtraFilesManager.InitFileManagementLists();
+            foreach (BTFileInfo f in filesFound)
+            {
+                MultiDeviceInfo[0].SetCfgFileTx(f, ExtraFileRule.TxActionVal.CheckCRC);
+            }
             RunProtocolOperation(OperationType.download, out _operationCompletedOk);
         }
 
@@ -1304,7 +1310,7 @@ namespace calravia.TiIntMM.Managers
         internal void InitInternalComponents(WizardManager.WizardStep currentStep, WizardManager.NavigationTarget dir)
         {
             // The UI stays locked while the step's manager initialises and validates. The finally
-            // block always unlocks it.
+            // block always unlocks it, and an error goes on to the caller, which shows it.
             try
             {
                 (_mainForm as MainForm).LockUI();
@@ -1326,6 +1332,7 @@ namespace calravia.TiIntMM.Managers
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -1384,13 +1391,13 @@ namespace calravia.TiIntMM.Managers
         }
 
         /// <summary>
-        /// The result is filed under the wizard's current step when the check ends, not under the
-        /// step that started it. A step change in between would record it against the wrong module.
+        /// The result is filed under the configuration-page step, whose manager is the only one
+        /// wired to this event, even when the wizard has moved on since the check started.
         /// </summary>
         void _btGuiManager_ProjectValidityCheckEnded(object sender, List<string> projectErrors, List<string> projectWarning)
         {
-            // Recupero lo step corrente
-            WizardManager.WizardStep currentStep = _wizardManager.GetCurrentStep();
+            // Lo step che ha avviato il controllo
+            WizardManager.WizardStep currentStep = WizardManager.WizardStep.BTGUI;
 
             // Recupero il manager relativo
             BTComponentManager manager = GetManagerFromStep(currentStep);
@@ -1448,9 +1455,9 @@ namespace calravia.TiIntMM.Managers
                 }
                 catch (Exception ex)
                 {
-                    // An exception is shown to the user, and Cancel keeps the value set before the
-                    // throw. When Save throws before assigning it, that value is false and the
-                    // caller carries on.
+                    // An exception is shown to the user and cancels the operation, so the caller
+                    // does not carry on and lose the unsaved changes.
+                    Cancel = true;
                     string errorMessage = string.Empty;
                     if (ex is BTException)
                     {

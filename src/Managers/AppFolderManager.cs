@@ -20,7 +20,7 @@ namespace calravia.TiIntMM.Managers
 		private static string AppDataFolder_BT = null;
 		/// <summary>
 		/// Keyed by FolderType. Dictionary.Add throws on a repeated key, so each type may be
-		/// registered only once and Init must not run twice.
+		/// registered only once; Init fills it once.
 		/// </summary>
 		private static Dictionary<FolderType, Folder> foldersDB = new Dictionary<FolderType, Folder>();
 		private static bool inited = false;
@@ -35,6 +35,11 @@ namespace calravia.TiIntMM.Managers
 		{
 			lock (plock)
 			{
+				// A caller that waited on the lock finds the table already filled.
+				if (inited)
+				{
+					return;
+				}
 				// The per-user tree is Documents\<Brand>\<SoftwareNameWithVersion>. The next path
 				// repeats the same two levels under CommonApplicationData, which all users share.
 				MyDocumentsFolder_BT = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), AppAttributes.Brand), AppAttributes.SoftwareNameWithVersion);

@@ -158,14 +158,14 @@ namespace calravia.TiIntMM.Managers
         internal void SetFileName(string name)
         {
             // The name is applied only while the system name is empty; an existing name is never
-            // replaced. An over-long name keeps PrjNameMaxLength - 1 characters: with a maximum of
-            // 20, a 25-character name becomes 19.
+            // replaced. An over-long name keeps PrjNameMaxLength characters: with a maximum of
+            // 20, a 25-character name becomes 20.
             string systemName = _xmlDoc.SelectSingleNode("/configuratore/setup/generale/nome").InnerText;
             if (string.IsNullOrEmpty(systemName))
             {
                 if (name.Length > AppAttributes.PrjNameMaxLength)
                 {
-                    name = name.Substring(0, AppAttributes.PrjNameMaxLength - 1); 
+                    name = name.Substring(0, AppAttributes.PrjNameMaxLength); 
                 }
                 _xmlDoc.SelectSingleNode("/configuratore/setup/generale/nome").InnerText = name;
             }

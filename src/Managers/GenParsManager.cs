@@ -63,12 +63,13 @@ namespace calravia.TiIntMM.Managers
         {
             if (genParsComponent != null)
             {
-                // The component's own UnInit runs before it is unhooked and detached. The field is
-                // not cleared, so Init builds a new instance.
+                // The component's own UnInit runs before it is unhooked, detached and disposed. The
+                // field is not cleared, so Init builds a new instance.
                 genParsComponent.UnInit();
                 UnassignEventHandlers();
 
                 _parentControl.Controls.Remove(genParsComponent);
+                genParsComponent.Dispose();
             }
         }
 

@@ -79,12 +79,13 @@ namespace calravia.TiIntMM.Managers
         /// </summary>
         public override void UnInit()
         {
-            // The component is detached and unhooked but neither disposed nor cleared, so SaveConf
-            // and IsProjectValid still reach it afterwards.
+            // The component is detached, unhooked and disposed but not cleared, so SaveConf and
+            // IsProjectValid, which go through the DAO, still reach it afterwards.
             if (_irExitsComponent != null)
             {
                 UnassignEventHandlers();
                 _parentControl.Controls.Remove(_irExitsComponent);
+                _irExitsComponent.Dispose();
             }
         }
 

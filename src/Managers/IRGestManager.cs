@@ -58,9 +58,14 @@ namespace calravia.TiIntMM.Managers
                 // restores it whatever happens.
                 StartWait();
                 
+                // The earlier component is released once the new one has taken the shared GestIR
+                // form: Control.Dispose leaves that form alone, unlike IRGestComponent.Dispose.
+                Control oldComponent = _irGestComponent;
                 _irGestComponent = new calravia.TiIntMM.IRManagement.GUI.IRGestComponent();                                
                 _parentControl.Controls.Add(_irGestComponent);
                 AssignEventHandlers();
+                if (oldComponent != null)
+                    oldComponent.Dispose();
             }
             catch (Exception ex)
             {

@@ -73,6 +73,7 @@ namespace calravia.TiIntMM.Managers
             {
                 UnassignEventHandlers();
                 _parentControl.Controls.Remove(_irSequenceComponent);
+                _irSequenceComponent.Dispose();
             }
         }
 

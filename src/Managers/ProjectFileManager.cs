@@ -174,11 +174,9 @@ namespace calravia.TiIntMM.Managers
 
                 // salvo il nome del file di progetto, usato per vdc e per il nome file dei dati esportati via finder
                 _confManager.SetDeviceLanguage();
-                if (!saveAs)
-                {
-                    // Stores the base name only, e.g. "C:\p\house.mmprj" gives "house".
-                    _confManager.SetFileName(Path.GetFileNameWithoutExtension(_fileName));
-                }
+                // Stores the base name only, e.g. "C:\p\house.mmprj" gives "house"; after Save As,
+                // the new one.
+                _confManager.SetFileName(Path.GetFileNameWithoutExtension(_fileName));
                 _confManager.Save();
             }
             //trasformo conf.xml in zip e lo rinomino in mmprj

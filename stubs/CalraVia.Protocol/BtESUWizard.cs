@@ -45,7 +45,7 @@ namespace CalraVia.Protocol.BtESUWizardV3
     {
         internal readonly List<BTFileInfo> FileListTx = new List<BTFileInfo>();
         internal readonly Dictionary<string, BTFileInfo> RxExtras = new Dictionary<string, BTFileInfo>();
-        internal string RestoreFolder, ExtraPwd;
+        internal string ExtraPwd;
 
         public MultiDeviceInfo(int cfgIndex) { Id = cfgIndex; FileListRx = new List<BTFileInfo>(); }
 
@@ -78,7 +78,6 @@ namespace CalraVia.Protocol.BtESUWizardV3
         public void SetCfgRestoreFiles(string folder, string extraPwd, string confPwd, bool enabled)
         {
             FileListTx.Clear();
-            RestoreFolder = folder;
             ExtraPwd = extraPwd;
         }
 
@@ -120,7 +119,6 @@ namespace CalraVia.Protocol.BtESUWizardV3
             XmlElement dev = (XmlElement)_root.AppendChild(_doc.CreateElement("device"));
             dev.SetAttribute("id", info.Id.ToString());
             dev.SetAttribute("extraPwd", info.ExtraPwd);
-            dev.SetAttribute("restoreFolder", info.RestoreFolder);
             foreach (BTFileInfo f in info.FileListTx)
             {
                 XmlElement tx = (XmlElement)dev.AppendChild(_doc.CreateElement("tx"));
@@ -204,14 +202,6 @@ namespace CalraVia.Protocol.BtESUWizardV3
                 case OperationType.download:
                     List<string> files = new List<string>();
                     foreach (XmlElement tx in root.SelectNodes("device/tx")) files.Add(tx.GetAttribute("file"));
-                    foreach (XmlElement dev in root.SelectNodes("device"))
-                    {
-                        // The restore files (.xtz and .zip of the restore folder) go with every download.
-                        string restore = dev.GetAttribute("restoreFolder");
-                        if (restore.Length == 0 || !Directory.Exists(restore)) continue;
-                        foreach (string f in Directory.GetFiles(restore))
-                            if (f.EndsWith(".xtz") || f.EndsWith(".zip")) files.Add(f);
-                    }
                     int sent = 0;
                     foreach (string file in files)
                     {

@@ -43,7 +43,10 @@ namespace calravia.TiIntMM.IRManagement.DAL
         static private void CheckInit()
         {
             if (!_inited)
+            {
                 LoadData();
+                _inited = true;
+            }
         }
  
         /// <summary>

@@ -143,9 +143,10 @@ namespace calravia.TiIntMM.IRManagement.DAL
         public static void RemoveCurrentSequence()
         {
             CheckInit();
-            // _currentSequence still refers to the removed sequence until SetCurrentSequence or
-            // LoadData changes it. The event is raised even if nothing was removed.
+            // As after a load, the current sequence becomes the first one, or null when none is
+            // left. The event is raised even if nothing was removed.
             _sequenceList.Remove(_currentSequence);
+            _currentSequence = _sequenceList.Count == 0 ? null : _sequenceList[0];
            
             if (ProjectModified != null)
             {

@@ -70,6 +70,7 @@ namespace calravia.TiIntMM.IRManagement.GUI {
         public FormIRScenMananagement(List<String> locRegexps) {
             _locRegExps = locRegexps;
             InitializeComponent();
+            InitializeCombos();
             ApplyTemplate();
         }
 
@@ -180,7 +181,8 @@ namespace calravia.TiIntMM.IRManagement.GUI {
             set { _value = value; }
         }
 
-        private bool _cancel;
+        // Only the OK button clears it, so closing the window any other way counts as a cancel.
+        private bool _cancel = true;
 
         public bool Cancelled {
             get { return _cancel; }

@@ -62,8 +62,8 @@ namespace calravia.TiIntMM.IRManagement.GUI
             this.labelAmbDiffSon.Text = RM.GetString("ir.gui.ctxManager.labelAmbDiffSon");
             this.labelCtx.Text = RM.GetString("ir.gui.ctxManager.labelCtx");
             this.labelImgRemote.Text = RM.GetString("ir.gui.ctxManager.labelImgRemote");
-            this.labelComponentSubTitile.Text = RM.GetString("ir.gui.ctxManager.title");
-            this.labelComponentTitle.Text = RM.GetString("ir.gui.ctxManager.subTitle");
+            this.labelComponentSubTitile.Text = RM.GetString("ir.gui.ctxManager.subTitle");
+            this.labelComponentTitle.Text = RM.GetString("ir.gui.ctxManager.title");
 
             
         }

@@ -60,6 +60,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
         public void Uninit()
         {
             UnassignEventHandlers();
+            GestIrForm.Disposed -= new EventHandler(_gestIrForm_Disposed);
             UninitGestIRTabPage();
         }
 
@@ -197,8 +198,8 @@ namespace calravia.TiIntMM.IRManagement.GUI
 
                     panelGestIRPlaceHolder.Controls.Add(GestIrForm);
                 
-                    // Handlers are attached to this instance, here and in the reuse branch; Uninit
-                    // detaches them.
+                    // Handlers, Disposed included, are attached to this instance, here and in the
+                    // reuse branch; Uninit detaches them.
                     AssignEventHandlers();
                 }
                 else
@@ -210,6 +211,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
                     // The shared form may still sit in an earlier instance's panel; adding it here
                     // moves it into this one.
                     panelGestIRPlaceHolder.Controls.Add(GestIrForm);
+                    GestIrForm.Disposed += new EventHandler(_gestIrForm_Disposed);
                     AssignEventHandlers();
                     // Reloads from the DAL, whose collections may have changed since the form last
                     // showed them.
@@ -457,9 +459,9 @@ namespace calravia.TiIntMM.IRManagement.GUI
                 appendStr = RM.GetString("ir.gui.IRManager.msg.none");
             }
 
-            // The added figure is every new command, including those reported as overflow; skipped
-            // is linked plus overflow.
-            string message = RM.GetString("ir.gui.IRManager.msg.result", newAddedCmds.Count.ToString(), deletedOK.ToString(), (linkedSeqCount + overflowCmds.Count).ToString(), appendStr);
+            // The added figure leaves out the commands reported as overflow; skipped is linked plus
+            // overflow.
+            string message = RM.GetString("ir.gui.IRManager.msg.result", (newAddedCmds.Count - overflowCmds.Count).ToString(), deletedOK.ToString(), (linkedSeqCount + overflowCmds.Count).ToString(), appendStr);
             MessageBox.Show(message, RM.GetString("info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -199,9 +199,9 @@ namespace calravia.TiIntMM.IRManagement.GUI
                 gridEXIRScenarios.Refetch();
                 gridEXIRScenarios.Refresh();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                gridEXIRScenarios.Delete();
+                ManageException(ex);
             }
         }
 
@@ -555,6 +555,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             {
                 components.Dispose();
             }
+            UnassignEventHandlers();
 
             base.Dispose(disposing);
         }

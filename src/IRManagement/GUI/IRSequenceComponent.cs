@@ -88,7 +88,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             InitializeTags();
 
             // The DAO's event is static, so it holds a reference to this control for as long as
-            // the handler stays attached.
+            // the handler stays attached; Dispose detaches it.
             IRSequenceDAO.ProjectModified += new ProjectModifiedEventHandler(IRSequenceDAO_ProjectModified);
 
             // Runs after InitializeTags, so buttonAddCommand already carries its tag when the
@@ -511,6 +511,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             else
             {
                 // dispose assets created
+                currentTabFont.Dispose();
                 tabBackground.Dispose();
                 tabForeground.Dispose();
             }
@@ -761,10 +762,12 @@ namespace calravia.TiIntMM.IRManagement.GUI
                 return;
 
             // The DAO entry is removed before the tab. Removing the selected tab moves the
-            // selection and raises SelectedIndexChanged for the remaining tab.
+            // selection, but raises SelectedIndexChanged only when the index changes, so the tab
+            // now selected is made current here.
             IRSequenceDAO.RemoveSequence(curSeqID);
 
             tabControlSequences.TabPages.Remove(tabControlSequences.SelectedTab);
+            tabControlSequences_SelectedIndexChanged(tabControlSequences, EventArgs.Empty);
         }
 
         private void ManageException(Exception ex)
@@ -797,6 +800,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             {
                 components.Dispose();
             }
+            IRSequenceDAO.ProjectModified -= new ProjectModifiedEventHandler(IRSequenceDAO_ProjectModified);
             base.Dispose(disposing);
         }
 

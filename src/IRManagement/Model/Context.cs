@@ -20,7 +20,7 @@ namespace calravia.TiIntMM.IRManagement.Model
         protected ContextType _contextType;
         public bool IsMandatory
         {
-            get { return _isConfigured; }
+            get { return _isMandatory; }
           }
 
         /// <summary>

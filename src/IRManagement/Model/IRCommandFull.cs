@@ -178,12 +178,13 @@ namespace calravia.TiIntMM.IRManagement.Model
 
         public override string ToXML()
         {
-            // The name is wrapped in CDATA so markup characters in it stay literal text.
+            // The name is wrapped in CDATA and brand, model and type are escaped, so markup
+            // characters in them stay literal text.
             string str = string.Format("<IR id=\"{0}\">", Id) + System.Environment.NewLine +
                         string.Format("  <classID>{0}</classID>",ClId.ToString()) + System.Environment.NewLine +
-                        string.Format("  <brand>{0}</brand>", Brand) + System.Environment.NewLine + 
-                        string.Format("  <model>{0}</model>", Model) + System.Environment.NewLine +
-                        string.Format("  <type>{0}</type>", Type) + System.Environment.NewLine +
+                        string.Format("  <brand>{0}</brand>", System.Security.SecurityElement.Escape(Brand)) + System.Environment.NewLine + 
+                        string.Format("  <model>{0}</model>", System.Security.SecurityElement.Escape(Model)) + System.Environment.NewLine +
+                        string.Format("  <type>{0}</type>", System.Security.SecurityElement.Escape(Type)) + System.Environment.NewLine +
                         string.Format("  <duty>{0}</duty>", Duty) + System.Environment.NewLine +
                         string.Format("  <frequency>{0}</frequency>", Frequency) + System.Environment.NewLine +
                             string.Format("  <name><![CDATA[{0}]]></name>", Name) + System.Environment.NewLine +

@@ -87,11 +87,11 @@ namespace calravia.TiIntMM.IRManagement.Model
         /// <summary>
         /// Only the opening tag is followed by a newline; the child elements follow on one line.
         /// For example, id 3 and name "A" start with &lt;IRScen id="3" name="A"&gt;. ScenDesc and
-        /// SeqDesc are not written.
+        /// SeqDesc are not written. The name is escaped for the attribute.
         /// </summary>
         internal string ToXML()
         {
-            string xmlString = string.Format("<IRScen id=\"{0}\" name=\"{1}\">", Id, Name) + Environment.NewLine;
+            string xmlString = string.Format("<IRScen id=\"{0}\" name=\"{1}\">", Id, System.Security.SecurityElement.Escape(Name)) + Environment.NewLine;
 
             xmlString += string.Format("  <open>{0}</open>", _open);
             xmlString += string.Format("  <IDSeq>{0}</IDSeq>", _idSeq);

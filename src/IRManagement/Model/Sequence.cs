@@ -140,8 +140,9 @@ namespace calravia.TiIntMM.IRManagement.Model
 
         internal string ToXML()
         {
-            // Id and Name go into attributes, followed by each command's XML in list order.
-            string xmlContent = string.Format("<IRSeq id=\"{0}\" name=\"{1}\">",this.Id,this.Name) + System.Environment.NewLine;
+            // Id and Name go into attributes, the name escaped, followed by each command's XML in
+            // list order.
+            string xmlContent = string.Format("<IRSeq id=\"{0}\" name=\"{1}\">",this.Id,System.Security.SecurityElement.Escape(this.Name)) + System.Environment.NewLine;
             foreach(IRCommandSequence ir in _irCommandList)
             {
                 xmlContent += ir.ToXML();
