@@ -96,13 +96,18 @@ namespace Tests
         {
             string project = NewProject("aperta", true);
             TransferTests.SelectIRCommands(2);
-            NewProject("altra", false);
+            string empty = NewProject("altra", true);
             Assert.Equal(new[] { "DialogForm", "ProgressForm", "Form" }, Open(project));
             Assert.Equal(WorkingMode.withIR, AppHelper.PrjManager.GetWorkingMode());
             Assert.Equal(WizardManager.WizardStep.IRGestManagement, AppHelper.WizardManager.GetCurrentStep());
             Assert.Equal(2, IRGestComponent.GestIrForm.GetNumCommandSelected());
             // Open writes the device language into the project, which marks it modified.
             Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, AppHelper.PrjManager.GetCurrentstatus());
+            // The working folder is emptied before each open, so a project without commands gets none of the last one's.
+            AppHelper.PrjManager.ResetPrjModified();
+            Open(empty);
+            Assert.Equal(0, IRGestComponent.GestIrForm.GetNumCommandSelected());
+            Assert.Empty(Directory.GetFiles(AppFolderManager.GetFolder(FolderType.irFiles)));
 
             // A project whose IR package lacks a command's file opens with an error, not a half-built step.
             string folder = App.NewFolder(), ir = App.NewFolder();

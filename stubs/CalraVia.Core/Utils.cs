@@ -18,7 +18,7 @@ namespace CalraVia.Core.Utils
     public static class BTUtil
     {
         /// <summary>DeleteIfExists removes the folder itself, DeleteOnlyFilesWithExtension removes
-        /// only its files that have an extension.</summary>
+        /// only its files that have an extension, the default value empties the folder.</summary>
         public enum DeleteOptions { DeleteIfExists = 1, DeleteOnlyFilesWithExtension }
 
         /// <summary>A file and the folder it takes inside a zip ("" for the root).</summary>
@@ -140,6 +140,10 @@ namespace CalraVia.Core.Utils
                 case DeleteOptions.DeleteOnlyFilesWithExtension:
                     foreach (string f in Directory.GetFiles(path))
                         if (Path.HasExtension(f)) SafeDeleteFile(f);
+                    break;
+                default:
+                    foreach (string f in Directory.GetFiles(path)) SafeDeleteFile(f);
+                    foreach (string d in Directory.GetDirectories(path)) Directory.Delete(d, true);
                     break;
             }
         }
