@@ -103,6 +103,7 @@ namespace Tests
             Assert.Equal(2, IRGestComponent.GestIrForm.GetNumCommandSelected());
             // Open writes the device language into the project, which marks it modified.
             Assert.Equal(ProjectFileManager.FileStatus.saved | ProjectFileManager.FileStatus.modified, AppHelper.PrjManager.GetCurrentstatus());
+            Assert.Equal(project + "*", ((Janus.Windows.UI.StatusBar.UIStatusBar)App.Form.Controls.Find("uiStatusBar", true)[0]).Panels["filename"].Text);
             // The working folder is emptied before each open, so a project without commands gets none of the last one's.
             AppHelper.PrjManager.ResetPrjModified();
             Open(empty);

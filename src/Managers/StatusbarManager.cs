@@ -105,14 +105,15 @@ namespace calravia.TiIntMM.Managers
         /// <param name="args">File name</param>
         public void UpdateStatusBar(ProjectFileManager.FileStatus prjFileStatus, string args)
         {
-            // Stored for RefreshStatusBar to replay. While modified, only the '*' suffix and image
-            // 4 change, and any name in args is ignored.
+            // Stored for RefreshStatusBar to replay. While modified, a name in args is shown
+            // first, then the '*' suffix and image 4 are added.
             _prjFileStatus = prjFileStatus;
             _args = args;
 
             // se lo stato del file indica una modifica non salvata...
             if ((prjFileStatus & ProjectFileManager.FileStatus.modified) == ProjectFileManager.FileStatus.modified)
             {
+                SetPrjFileName(args);
                 // ...mostra il fatto che il file sia stato modificato...
                 SetFileNameModified();
                 SetFileStatusModified();
