@@ -687,7 +687,7 @@ namespace calravia.TiIntMM.Managers
             BTLocalizerGUI.LocalizerWCF.OperationResult result = launcher.GetResult();
             if (!result.Success)
             {
-                throw new BTException(10000, new string[] { result.Message, result.StackTrace });
+                throw new BTException((int)ErrorCodes.errorDuringLocalizerCommunication, new string[] { result.Message, result.StackTrace });
             }
             return result;
         }

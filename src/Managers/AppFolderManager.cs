@@ -221,8 +221,8 @@ namespace calravia.TiIntMM.Managers
 			}
 			catch (Exception)
 			{
-				// The original exception is dropped, and callers get only error code 9012.
-				throw new BTException(9012);
+				// The original exception is dropped, and callers get only internalError_unableToCopyFolder.
+				throw new BTException((int)ErrorCodes.internalError_unableToCopyFolder);
 			}
 		}
 	}

@@ -61,7 +61,7 @@ namespace calravia.TiIntMM.Managers
             {
                 _innerXml = xml;
                 // InnerXml is assigned before parsing, so it still holds the rejected text if
-                // LoadXml fails. Any failure here is reported only as BTException(1000).
+                // LoadXml fails. Any failure here is reported only as configurationFileNotValid.
                 _xmlDoc.LoadXml(_innerXml);
 
                 // New projects skip detection, so _wrkMode keeps its previous value.
@@ -96,7 +96,7 @@ namespace calravia.TiIntMM.Managers
             }
             catch (Exception )
             {
-                throw new BTException(1000);
+                throw new BTException((int)ErrorCodes.configurationFileNotValid);
             }
         }
 

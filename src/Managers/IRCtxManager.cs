@@ -89,9 +89,9 @@ namespace calravia.TiIntMM.Managers
             }
             catch (Exception)
             {
-                // Any failure becomes BTException(15), the same code IRScenariosManager uses. The
-                // original exception is not attached.
-                throw new BTException(15);
+                // Any failure becomes unableToInitIRCtxComponent, the same code IRScenariosManager
+                // uses. The original exception is not attached.
+                throw new BTException((int)ErrorCodes.unableToInitIRCtxComponent);
             }
             finally
             {

@@ -55,8 +55,8 @@ namespace calravia.TiIntMM.Managers
         private void InitComponent()
         {
             // The parent is hidden while the component is built. EndWait in finally shows it again
-            // even on failure. Any exception becomes BTException(16), and the original is not
-            // attached.
+            // even on failure. Any exception becomes unableToInitIRSequenceComponent, and the
+            // original is not attached.
             try
             {
                 StartWait();
@@ -66,7 +66,7 @@ namespace calravia.TiIntMM.Managers
             }
             catch (Exception)
             {
-                throw new CalraVia.Core.Exceptions.BTException(16);
+                throw new CalraVia.Core.Exceptions.BTException((int)ErrorCodes.unableToInitIRSequenceComponent);
             }
             finally
             {

@@ -70,9 +70,9 @@ namespace calravia.TiIntMM.Managers
             catch (Exception ex)
             {
                 // A BTException is rethrown unchanged with its stack. Any other exception is
-                // replaced by BTException(11).
+                // replaced by unableToInitIRGestComponent.
                 if(ex is BTException) throw;
-                throw new BTException(11);
+                throw new BTException((int)ErrorCodes.unableToInitIRGestComponent);
             }
             finally
             {

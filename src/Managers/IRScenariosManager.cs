@@ -86,8 +86,8 @@ namespace calravia.TiIntMM.Managers
             }
             catch (Exception)
             {
-                // Any failure becomes BTException(15), the same code IRCtxManager uses.
-                throw new CalraVia.Core.Exceptions.BTException(15);
+                // Any failure becomes unableToInitIRCtxComponent, the same code IRCtxManager uses.
+                throw new CalraVia.Core.Exceptions.BTException((int)ErrorCodes.unableToInitIRCtxComponent);
             }
             finally
             {

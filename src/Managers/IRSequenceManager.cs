@@ -58,7 +58,7 @@ namespace calravia.TiIntMM.Managers
             {
                 // Any failure while creating or attaching the component is reported as BTException
                 // code 16.
-                throw new BTException(16);
+                throw new BTException((int)ErrorCodes.unableToInitIRSequenceComponent);
             }
             finally
             {

@@ -219,7 +219,7 @@ namespace calravia.TiIntMM.Managers
             {
                 // Any packing failure is reported as BTException code 2, and the status and event
                 // below are skipped.
-                throw new BTException(2, string.Empty);
+                throw new BTException((int)ErrorCodes.unableToSaveFile, string.Empty);
             }
 
             // Assigning saved replaces the whole status, which also clears modified.
@@ -257,7 +257,7 @@ namespace calravia.TiIntMM.Managers
                 {
                     // Unzip failures and a failed origin check in DoXMLChecks share BTException
                     // code 3.
-                    throw new BTException(3, string.Empty);
+                    throw new BTException((int)ErrorCodes.unableToOpenFile, string.Empty);
                 }
 
                 _confManagerTmp = new ConfManager();
@@ -284,7 +284,7 @@ namespace calravia.TiIntMM.Managers
                     throw;
                 }
 
-                throw new BTException(9011, e.Message);
+                throw new BTException((int)ErrorCodes.internalError_unableToOpenFile, e.Message);
             }
             // Never returns false; failure is signalled only by an exception.
             return true;
@@ -397,12 +397,12 @@ namespace calravia.TiIntMM.Managers
 
             if (String.IsNullOrEmpty(creatorSw))
             {
-                throw new BTException(3);
+                throw new BTException((int)ErrorCodes.unableToOpenFile);
             }
 
             if (!creatorSw.Equals(AppAttributes.SoftwareFriendlyName))
             {
-                throw new BTException(3);
+                throw new BTException((int)ErrorCodes.unableToOpenFile);
             }
         }
 
@@ -567,7 +567,7 @@ namespace calravia.TiIntMM.Managers
 
                 if (!File.Exists(appResourcesDllFullPath))
                 {
-                    throw new BTException(9005, string.Empty);
+                    throw new BTException((int)ErrorCodes.internalError_unableToFindDefaultConf, string.Empty);
                 }
 
                 System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFile(appResourcesDllFullPath);
@@ -652,7 +652,7 @@ namespace calravia.TiIntMM.Managers
                 {
                     throw;
                 }
-                throw new BTException(9010, e.Message);
+                throw new BTException((int)ErrorCodes.internalError_xmlResourcesNotValid, e.Message);
             }
         }
 

@@ -125,7 +125,7 @@ namespace calravia.TiIntMM.IRManagement.DAL
             // throws BTException 17 with the limit as its argument, and nothing is added.
             if (_sequenceList.Count + 1 > MaxItems)
             {
-                throw new BTException(17, new string[] { MaxItems.ToString() });
+                throw new BTException((int)ErrorCodes.maxNrOfSequencesViolated, new string[] { MaxItems.ToString() });
             }
             Sequence s = new Sequence(newId, Localize.RM.GetString("ir.sequence.defaultName", newId));
             _sequenceList.Add(s);

@@ -101,7 +101,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
                 // Any failure while loading or formatting becomes this exception, and the original
                 // exception is not kept. In the constructor it escapes to the caller; from the
                 // move handler it reaches ManageException.
-                throw new BTException(5);
+                throw new BTException((int)ErrorCodes.unableToSetGestIRCommands);
             }
         }
 

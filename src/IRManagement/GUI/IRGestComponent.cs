@@ -237,7 +237,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             catch (Exception e)
             {
                 // Only the stack trace of the cause is kept.
-                throw new BTException(9, e.StackTrace);
+                throw new BTException((int)ErrorCodes.unableToInitGestIRLib, e.StackTrace);
             }
         }
 
@@ -255,7 +255,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             }
             catch (Exception e)
             {
-                throw new BTException(10, e.StackTrace);
+                throw new BTException((int)ErrorCodes.unableToUninitGestIRLib, e.StackTrace);
             }
         }
 
@@ -298,7 +298,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             }
             catch (Exception ex)
             {
-                throw new BTException(10, ex.StackTrace);
+                throw new BTException((int)ErrorCodes.unableToUninitGestIRLib, ex.StackTrace);
             }
         }
 
@@ -337,7 +337,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             catch (Exception)
             {
                 // The cause is dropped; callers see only code 5.
-                throw new BTException(5);
+                throw new BTException((int)ErrorCodes.unableToSetGestIRCommands);
             }
         }
 

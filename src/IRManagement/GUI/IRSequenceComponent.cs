@@ -171,7 +171,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             {
                 // Any failure while binding or formatting becomes a BTException with code 5, and
                 // the original exception is dropped.
-                throw new CalraVia.Core.Exceptions.BTException(5);
+                throw new CalraVia.Core.Exceptions.BTException((int)ErrorCodes.unableToSetGestIRCommands);
             }
         }
 
@@ -280,7 +280,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             {
                 // Any failure while loading the current sequence becomes a BTException with code
                 // 12.
-                throw new CalraVia.Core.Exceptions.BTException(12);
+                throw new CalraVia.Core.Exceptions.BTException((int)ErrorCodes.unableToSetSequenceData);
             }
         }
 
