@@ -238,7 +238,7 @@ namespace calravia.TiIntMM
         public static bool CheckProjectName(string projectName)
         {
             if (projectName == null) return false;
-            string extToCheck = ".mmprj";
+            string extToCheck = "." + ProjectFileManager.ProjectFileFileExtension;
 
             //Selected only file name without extension
             if (projectName.EndsWith(extToCheck))

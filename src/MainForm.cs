@@ -172,9 +172,9 @@ namespace calravia.TiIntMM
             openFileDialog.Title = GenericUtility.RM.GetString("openProject");
             // The resource string receives "(*.mmprj)|*.mmprj" as its argument, so both dialogs
             // show the same project filter.
-            openFileDialog.Filter = GenericUtility.RM.GetString("projectFiles", String.Format("(*.{0})|*.{0}", "mmprj"));
+            openFileDialog.Filter = GenericUtility.RM.GetString("projectFiles", String.Format("(*.{0})|*.{0}", ProjectFileManager.ProjectFileFileExtension));
             saveFileDialog.Title = GenericUtility.RM.GetString("saveProject");
-            saveFileDialog.Filter = GenericUtility.RM.GetString("projectFiles", String.Format("(*.{0})|*.{0}", "mmprj"));
+            saveFileDialog.Filter = GenericUtility.RM.GetString("projectFiles", String.Format("(*.{0})|*.{0}", ProjectFileManager.ProjectFileFileExtension));
 
             // These indexes follow the AddRange order of the info context menu: info, language,
             // defaultFolder, deviceInfo. Reordering that menu swaps these captions.

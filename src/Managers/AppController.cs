@@ -472,7 +472,7 @@ namespace calravia.TiIntMM.Managers
                     AppHelper.DefaultFolder == string.Empty ? 
                         AppFolderManager.GetFolder(FolderType.projectHome) : 
                         AppHelper.DefaultFolder,
-                    "mmprj");
+                    ProjectFileManager.ProjectFileFileExtension);
                 newForm.ShowDialog(_mainForm);
                 DialogResult _diaResult = newForm.DialogResult;
 
@@ -850,7 +850,7 @@ namespace calravia.TiIntMM.Managers
                 newForm = new NewProject(
                     NewProjectContext.afterUpload, 
                     AppHelper.DefaultFolder, 
-                    "mmprj");
+                    ProjectFileManager.ProjectFileFileExtension);
                 newForm.ShowDialog(_mainForm);
                 DialogResult _diaResult = newForm.DialogResult;
 
