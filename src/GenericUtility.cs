@@ -191,8 +191,7 @@ namespace calravia.TiIntMM
         public static string GetIniValue(string section, string entry)
         {
             // ToString throws if GetValue yields null.
-            string val = _iniUser.GetValue(section, entry).ToString();
-            return val;
+            return _iniUser.GetValue(section, entry).ToString();
         }
 
         #region Log
@@ -217,11 +216,9 @@ namespace calravia.TiIntMM
         public static string FormatErrorMessage(string headerMsg, List<string> errList)
         {
             string errors = string.Empty;
-            int i = 1;
             foreach (string s in errList)
             {
                 errors += string.Format("- {0};\n", s);
-                i++;
             }
 
             return string.Format(headerMsg, errors);

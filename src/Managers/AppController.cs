@@ -1399,13 +1399,8 @@ namespace calravia.TiIntMM.Managers
             // Lo step che ha avviato il controllo
             WizardManager.WizardStep currentStep = WizardManager.WizardStep.BTGUI;
 
-            // Recupero il manager relativo
-            BTComponentManager manager = GetManagerFromStep(currentStep);
-
             // Valgo result ed aggiorno ProjectValidator
-            bool result = false;
-
-            result = projectErrors == null || projectErrors.Count <= 0;
+            bool result = projectErrors == null || projectErrors.Count <= 0;
             _prjValidityManager.SetComponentValidity(GetPrjModuleFromStep(currentStep), result, projectErrors, projectWarning, true);
         }
 
@@ -1461,7 +1456,7 @@ namespace calravia.TiIntMM.Managers
                     string errorMessage = string.Empty;
                     if (ex is BTException)
                     {
-                        errorMessage = (ex as BTException).Message;
+                        errorMessage = ex.Message;
                     }
                     else
                     {

@@ -145,9 +145,7 @@ namespace calravia.TiIntMM.Managers
             if (saveAs)
             {
                 _saveFileDialog.InitialDirectory = AppHelper.DefaultFolder;
-                DialogResult result2;
-                result2 = _saveFileDialog.ShowDialog(_parentForm);
-                if (result2 == DialogResult.OK)
+                if (_saveFileDialog.ShowDialog(_parentForm) == DialogResult.OK)
                 {
                     _fileName = _saveFileDialog.FileName;
                 }
@@ -572,7 +570,6 @@ namespace calravia.TiIntMM.Managers
 
                 System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFile(appResourcesDllFullPath);
 
-                xmlFile = "conf.xml";
                 //Read original XML
                 using (StreamReader sr = new StreamReader(assembly.GetManifestResourceStream(xmlFile)))
                 {

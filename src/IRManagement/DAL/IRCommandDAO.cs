@@ -250,9 +250,7 @@ namespace calravia.TiIntMM.IRManagement.DAL
             
             List<IRCommandFull> deletedCommands = new List<IRCommandFull>();
 
-            List<IRCommandFull> tmpIRCmdList = _irCommandList;
-
-            foreach (IRCommandFull cmdIR in tmpIRCmdList)
+            foreach (IRCommandFull cmdIR in _irCommandList)
             {
                 bool cmdFounded = false;
                 foreach (IRCommand cmdGestIR in IRCmdCollection)
@@ -283,11 +281,9 @@ namespace calravia.TiIntMM.IRManagement.DAL
 
             List<IRCommandFull> mainainedCommands = new List<IRCommandFull>();
 
-            List<IRCommandFull> tmpIRCmdList = _irCommandList;
-
             foreach (IRCommand cmdGestIR in IRCmdCollection)
             {
-                foreach (IRCommandFull cmdIR in tmpIRCmdList)
+                foreach (IRCommandFull cmdIR in _irCommandList)
                 {
                     if (cmdGestIR.CLID == cmdIR.ClId)
                     {
@@ -310,14 +306,12 @@ namespace calravia.TiIntMM.IRManagement.DAL
 
             List<IRCommandFull> addedCommands = new List<IRCommandFull>();
 
-            List<IRCommandFull> tmpIRCmdList = _irCommandList;
-
             int nextId = _irCommandList.Count;
 
             foreach (IRCommand gestIRCmd in IRCmdCollection)
             {
                 bool cmdFounded = false;
-                foreach (IRCommandFull cmdIR in tmpIRCmdList)
+                foreach (IRCommandFull cmdIR in _irCommandList)
                 {
                     if (gestIRCmd.CLID == cmdIR.ClId)
                     {

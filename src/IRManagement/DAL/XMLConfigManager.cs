@@ -70,15 +70,15 @@ namespace calravia.TiIntMM.IRManagement.DAL
                 foreach (XmlNode sequenceNode in sequenceList)
                 {
                     Sequence currentSequence = new Sequence();
-                    currentSequence.Id = Int32.Parse(sequenceNode.Attributes["id"].Value.ToString());
-                    currentSequence.Name = sequenceNode.Attributes["name"].Value.ToString();
+                    currentSequence.Id = Int32.Parse(sequenceNode.Attributes["id"].Value);
+                    currentSequence.Name = sequenceNode.Attributes["name"].Value;
 
                     IRCommandSequence IRCmdInSeq = null;
                     XmlNodeList IRCmds = sequenceNode.SelectNodes("IR");
                     foreach (XmlNode IRnode in IRCmds)
                     {
                         IRCmdInSeq = new IRCommandSequence();
-                        IRCmdInSeq.Id = Int32.Parse(IRnode.Attributes["id"].Value.ToString());
+                        IRCmdInSeq.Id = Int32.Parse(IRnode.Attributes["id"].Value);
                         if (IRnode.SelectSingleNode("classID") != null)
                             IRCmdInSeq.ClId = new Guid(IRnode.SelectSingleNode("classID").InnerText.Trim());
 
@@ -130,7 +130,7 @@ namespace calravia.TiIntMM.IRManagement.DAL
                     IRCommandFull irCmd = new IRCommandFull();
 
                     // The id attribute is required; without it the whole load fails.
-                    irCmd.Id = Int32.Parse(IRnode.Attributes["id"].Value.ToString());
+                    irCmd.Id = Int32.Parse(IRnode.Attributes["id"].Value);
                     System.Console.WriteLine("[LoadIRCommands] cmd.Id = {0}", irCmd.Id);
                     // classID must be in Guid text form.
                     if (IRnode.SelectSingleNode("classID") != null)
@@ -185,10 +185,9 @@ namespace calravia.TiIntMM.IRManagement.DAL
 
                 foreach (XmlNode buttonNode in buttonsList)
                 {
-                    IRCommandFull currentCtx = new IRCommandFull();
                     // Unknown ctx values and unknown child element names are skipped. Button text
                     // is passed on untrimmed.
-                    String currContext = buttonNode.Attributes["ctx"].Value.ToString();
+                    String currContext = buttonNode.Attributes["ctx"].Value;
                     switch (currContext)
                     { 
                         case "tv":
@@ -287,8 +286,8 @@ namespace calravia.TiIntMM.IRManagement.DAL
                 {
                     IRScenario irScenario = new IRScenario();
 
-                    irScenario.Id = Int32.Parse(IRscenNode.Attributes["id"].Value.ToString());
-                    irScenario.Name = IRscenNode.Attributes["name"].Value.ToString();
+                    irScenario.Id = Int32.Parse(IRscenNode.Attributes["id"].Value);
+                    irScenario.Name = IRscenNode.Attributes["name"].Value;
 
                     if (IRscenNode.SelectSingleNode("open") != null)
                         irScenario.Open = IRscenNode.SelectSingleNode("open").InnerText.Trim();
@@ -427,7 +426,6 @@ namespace calravia.TiIntMM.IRManagement.DAL
                     XmlNode root = _doc.DocumentElement;
                     {
                         XmlNode IRScenariosNode = root.SelectSingleNode("setup/IRScenario");
-                        XmlNode IRSequenceNode = root.SelectSingleNode("setup/IRSequence");
 
                         IRScenariosNode.InnerXml = NewNodes;
 

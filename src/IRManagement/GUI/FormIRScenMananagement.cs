@@ -245,7 +245,7 @@ namespace calravia.TiIntMM.IRManagement.GUI {
                 _currentCtxValue = _currentScenario.Ctx;
                 // Any context other than "none" checks the box. Checking it fires CheckedChanged,
                 // which replaces the stored context with "multimedia".
-                checkBoxContext.Checked = (_currentCtxValue == "none" ? false : true);
+                checkBoxContext.Checked = _currentCtxValue != "none";
                 _currentScenID = _currentScenario.Id;
             }
             else {

@@ -772,9 +772,8 @@ namespace calravia.TiIntMM.IRManagement.GUI
 
         private void ManageException(Exception ex)
         {
-            string outMsg;
             // Maps the exception to a localized message using the ErrorCodes table.
-            outMsg = CalraVia.Core.Resources.ErrorManager.GetErrorMessage(ex, GenericUtility.RM, typeof(ErrorCodes));
+            string outMsg = CalraVia.Core.Resources.ErrorManager.GetErrorMessage(ex, GenericUtility.RM, typeof(ErrorCodes));
             MessageBox.Show(outMsg, GenericUtility.RM.GetString("error"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
 

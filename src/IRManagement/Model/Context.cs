@@ -135,7 +135,7 @@ namespace calravia.TiIntMM.IRManagement.Model
 
             // Recomputed after each change so HasAtLeastOneButtonConfigured matches the
             // dictionary.
-            this._isConfigured = configuredButtons.Count > 0 ? true : false;
+            this._isConfigured = configuredButtons.Count > 0;
         }
 
         public void ResetButtonFunction(RemoteControlButtonKey buttonKey)
@@ -149,7 +149,7 @@ namespace calravia.TiIntMM.IRManagement.Model
             if (configuredButtons.ContainsKey(buttonKey))
             { configuredButtons.Remove(buttonKey); }
 
-            this._isConfigured = configuredButtons.Count > 0 ? true : false;
+            this._isConfigured = configuredButtons.Count > 0;
         }
 
         /// <summary>
