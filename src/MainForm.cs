@@ -89,7 +89,7 @@ namespace calravia.TiIntMM
                 drawFont = new Font(e.Font, FontStyle.Regular);
                 // 0xC3, 0xDA, 0xF9 is RGB 195, 218, 249, the same blue as the header and footer
                 // panels and the form background set on Load.
-                backColor = Color.FromArgb(Convert.ToInt32("0xC3", 16), Convert.ToInt32("0xDA", 16), Convert.ToInt32("0xF9", 16));
+                backColor = Color.FromArgb(0xC3, 0xDA, 0xF9);
                 backBrush = new SolidBrush(backColor);
                 fontBrush = Brushes.Black;
             }
@@ -133,7 +133,7 @@ namespace calravia.TiIntMM
 			// The first navigation happens here rather than in the constructor, so the key table,
 			// the controller and the StepChanged handler are already in place.
 			AppHelper.Controller.Navigate(WizardManager.NavigationTarget.Home, false);
-            this.BackColor = Color.FromArgb(Convert.ToInt32("0xC3", 16),Convert.ToInt32("0xDA", 16),Convert.ToInt32("0xF9", 16));
+            this.BackColor = Color.FromArgb(0xC3, 0xDA, 0xF9);
             // The extra download button is shown only in debug mode; its click handler still
             // checks the lock flag.
             btnDownloadExtra.Visible = GenericUtility.DebugMode;
@@ -689,7 +689,7 @@ namespace calravia.TiIntMM
             // This can only turn download off: an enabled button follows projectGlobalValidity, a
             // disabled one stays disabled. InitControls enables it only on DeviceConfiguration, so
             // on other steps a valid project still gives no download.
-            btnDownload.Enabled = btnDownload.Enabled ? projectGlobalValidity : false;
+            btnDownload.Enabled = btnDownload.Enabled && projectGlobalValidity;
         }
 
         internal void LockUI()

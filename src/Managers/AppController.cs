@@ -386,7 +386,7 @@ namespace calravia.TiIntMM.Managers
             if (_lockNotifications)
                 return;
 
-            Console.WriteLine("[TiIntMMController][_irGestManager_ProjectModified]");
+            Console.WriteLine("[TiIntMMController][_irSequenceManager_ProjectModified]");
             _prjManager.SetPrjModified();
             CheckProjectValidity(this, WizardManager.WizardStep.IRSequenceManagement, false, false);
         }
@@ -863,10 +863,6 @@ namespace calravia.TiIntMM.Managers
                 // have all completed, so newForm is never null when the commit branch uses it.
                 committedOpen = true;
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 if (committedOpen)
@@ -978,8 +974,8 @@ namespace calravia.TiIntMM.Managers
             {
                 // True only when the extension is exactly ".xtz" or ".zip". The comparison is
                 // case-sensitive, so "a.XTZ" is skipped.
-                if (!((System.IO.Path.GetExtension(file) != ".xtz") && 
-                   (System.IO.Path.GetExtension(file) != ".zip")))
+                if ((System.IO.Path.GetExtension(file) == ".xtz") || 
+                   (System.IO.Path.GetExtension(file) == ".zip"))
                 {
                     BTFileInfo f = new BTFileInfo();
                     f.Folder = _extraFilesFolder;
@@ -1329,10 +1325,6 @@ namespace calravia.TiIntMM.Managers
                 // the validity stored before the new result arrives.
                 bool prjStatus = _prjValidityManager.GetProjectValidity();
                 (_mainForm as MainForm).SetDownloadAllowed(prjStatus);
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {

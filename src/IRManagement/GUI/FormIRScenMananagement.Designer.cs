@@ -375,8 +375,8 @@ namespace calravia.TiIntMM.IRManagement.GUI
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "standardForm/mainOffice2007Form";
             this.Text = "$Creazione scenario";
-            this.Load += new System.EventHandler(this.FormSequenceMananagement_Load);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormSequenceMananagement_KeyPress);
+            this.Load += new System.EventHandler(this.FormIRScenMananagement_Load);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormIRScenMananagement_KeyPress);
             this.panelBackground.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupBox)).EndInit();
             this.groupBox.ResumeLayout(false);

@@ -207,7 +207,7 @@ namespace calravia.TiIntMM.IRManagement.GUI {
         private void panelBackground_Paint(object sender, PaintEventArgs e) {
         }
 
-        private void FormSequenceMananagement_Load(object sender, EventArgs e) {
+        private void FormIRScenMananagement_Load(object sender, EventArgs e) {
             InitCaptions();
             if (_act == Action.edit) {
                 var whoParser = new OpenParser();
@@ -256,7 +256,7 @@ namespace calravia.TiIntMM.IRManagement.GUI {
             }
         }
 
-        private void FormSequenceMananagement_KeyPress(object sender, KeyPressEventArgs e) {
+        private void FormIRScenMananagement_KeyPress(object sender, KeyPressEventArgs e) {
             // KeyPreview lets the form see Enter before its controls do. The handler ignores
             // sender and e, so passing nulls is fine.
             if (e.KeyChar == '\r')

@@ -182,8 +182,8 @@ namespace calravia.TiIntMM.IRManagement.GUI
                     GestIrForm.OperatingMode = GestIRlib.frmMain.enModeType.MMonitor;
                     GestIrForm.FolderName = AppAttributes.SoftwareNameWithVersion;
                     GestIrForm.FolderBckDB = Path.GetFileName(AppFolderManager.GetFolder(FolderType.gestIrDB));
-                    // The same 32 limit is enforced again when new commands are stored.
-                    GestIrForm.MaxCommandSelected = 32.ToString();
+                    // The same limit is enforced again when new commands are stored.
+                    GestIrForm.MaxCommandSelected = IRCommandDAO.MaxCommands.ToString();
                     
                     GestIrForm.Disposed += new EventHandler(_gestIrForm_Disposed);
                     GestIrForm.Load += new EventHandler(GestIrForm_Load);
@@ -424,7 +424,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
                 // The count is checked on every pass because each insert raises it, and deletions
                 // above have already freed slots. With 30 stored and 4 new, 2 are inserted and 2
                 // reported as overflow.
-                if (IRCommandDAO.GetIRCount() < 32)
+                if (IRCommandDAO.GetIRCount() < IRCommandDAO.MaxCommands)
                 {
                     IRCommandDAO.InsertCommand(IRCommandConverter.IRCommandFull2GestIRCommand(c));
                 }
@@ -436,7 +436,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
 
             if (overflowCmds.Count > 0)
             {
-                overflowSeqStr = RM.GetString("ir.gui.IRManager.msg.irInOverflow", 32);
+                overflowSeqStr = RM.GetString("ir.gui.IRManager.msg.irInOverflow", IRCommandDAO.MaxCommands);
                 for (int i = 0; i < overflowCmds.Count; i++)
                 {
                     overflowSeqStr += string.Format("'{0}' ", overflowCmds[i].Name) + (i < overflowCmds.Count - 1 ? "," : "");
