@@ -52,7 +52,7 @@ namespace calravia.TiIntMM.Managers
             IRExtraXmlInfo.Type = "ir";
             IRExtraXmlInfo.Ver = "1.0.0";
             IRExtraXmlInfo.SwName = AppAttributes.SoftwareFriendlyName;
-            IRExtraXmlInfo.SwVer = AppAttributes.GetApplicationVersionToStr(); ;
+            IRExtraXmlInfo.SwVer = AppAttributes.GetApplicationVersionToStr();
         }
         #endregion
         #endregion

@@ -102,14 +102,14 @@ namespace calravia.TiIntMM.Managers
         {
             if (_irExitsComponent != null)
             {
-                _irExitsComponent.ProjectModified += new ProjectModifiedEventHandler(_irGestComponent_ProjectModified);              
+                _irExitsComponent.ProjectModified += new ProjectModifiedEventHandler(_irExitsComponent_ProjectModified);              
             }
         }
 
         /// <summary>
         /// Relays the event with the component's own sender and args.
         /// </summary>
-        void _irGestComponent_ProjectModified(object sender, object args)
+        void _irExitsComponent_ProjectModified(object sender, object args)
         {
             if (ProjectModified != null)
                 ProjectModified(sender, args);
@@ -119,7 +119,7 @@ namespace calravia.TiIntMM.Managers
         {
             if (_irExitsComponent != null)
             {
-                _irExitsComponent.ProjectModified -= new ProjectModifiedEventHandler(_irGestComponent_ProjectModified);
+                _irExitsComponent.ProjectModified -= new ProjectModifiedEventHandler(_irExitsComponent_ProjectModified);
                
             }             
         }

@@ -8,15 +8,15 @@ namespace calravia.TiIntMM.Managers
     /// </summary>
     public class ModuleStatus
     {
-        private ProjectModules _modudelId;
+        private ProjectModules _moduleId;
         private bool _validity = true;
         private List<string> _errors = new List<string>();
         private List<string> _warnings = new List<string>();
 
         public ProjectModules ProjectModuleID
         {
-            get { return _modudelId; }
-            set { _modudelId = value; }
+            get { return _moduleId; }
+            set { _moduleId = value; }
         }
 
         public bool Validity
@@ -119,7 +119,7 @@ namespace calravia.TiIntMM.Managers
                 {
                     Console.WriteLine("module not valid: {0}", _modulesValidity[key].ProjectModuleID);
                 }
-                _currentProjectValidity = _currentProjectValidity ? curModuleValidity : false;
+                _currentProjectValidity = _currentProjectValidity && curModuleValidity;
             }
 
             if (ProjectStatusChanged != null)

@@ -448,7 +448,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             // the scenario itself. This treats Id as the scenario's position in the list.
             if ((duplicateOpenScenIndex != -1) && (duplicateOpenScenIndex != irScenario.Id))
             {
-                MessageBox.Show(this, GenericUtility.RM.GetString("ir.gui.irScenManager.form.alreadyDefined"), GenericUtility.RM.GetString("error"), MessageBoxButtons.OK, MessageBoxIcon.Question); ;
+                MessageBox.Show(this, GenericUtility.RM.GetString("ir.gui.irScenManager.form.alreadyDefined"), GenericUtility.RM.GetString("error"), MessageBoxButtons.OK, MessageBoxIcon.Question);
                 return;
             }
 
