@@ -56,8 +56,8 @@ namespace calravia.TiIntMM.Managers
             }
             catch (System.Exception e)
             {
-                // Any failure while creating or attaching the component is reported as BTException
-                // code 16.
+                // Any failure while creating or attaching the component is reported as
+                // unableToInitIRSequenceComponent.
                 throw new BTException((int)ErrorCodes.unableToInitIRSequenceComponent);
             }
             finally

@@ -215,7 +215,7 @@ namespace calravia.TiIntMM.Managers
             }
             catch (System.Exception e)
             {
-                // Any packing failure is reported as BTException code 2, and the status and event
+                // Any packing failure is reported as unableToSaveFile, and the status and event
                 // below are skipped.
                 throw new BTException((int)ErrorCodes.unableToSaveFile, string.Empty);
             }
@@ -253,8 +253,8 @@ namespace calravia.TiIntMM.Managers
                 }
                 catch (System.Exception e)
                 {
-                    // Unzip failures and a failed origin check in DoXMLChecks share BTException
-                    // code 3.
+                    // Unzip failures and a failed origin check in DoXMLChecks share
+                    // unableToOpenFile.
                     throw new BTException((int)ErrorCodes.unableToOpenFile, string.Empty);
                 }
 
@@ -275,8 +275,8 @@ namespace calravia.TiIntMM.Managers
             }
             catch (System.Exception e)
             {
-                // BTExceptions pass through unchanged. Other errors become code 9011 carrying the
-                // message.
+                // BTExceptions pass through unchanged. Other errors become
+                // internalError_unableToOpenFile carrying the message.
                 if (e is BTException)
                 {
                     throw;
@@ -390,7 +390,7 @@ namespace calravia.TiIntMM.Managers
         private void DoXMLChecks(ConfManager confManager)
         {
             // An empty creator field, or one that differs from this software's name, is rejected
-            // with code 3. Equals compares case-sensitively.
+            // with unableToOpenFile. Equals compares case-sensitively.
             string creatorSw = confManager.GetCreatorSw();
 
             if (String.IsNullOrEmpty(creatorSw))
@@ -624,7 +624,8 @@ namespace calravia.TiIntMM.Managers
                     case ApplicationID.INTMM:
 
                         // GestIR.bck is copied only when absent, so an existing file in gestIrDB
-                        // survives a reset. A missing resource ends as code 9010.
+                        // survives a reset. A missing resource ends as
+                        // internalError_xmlResourcesNotValid.
                         out_filePath = Path.Combine(AppFolderManager.GetFolder(FolderType.gestIrDB), "GestIR.bck");
                         if (!File.Exists(out_filePath))
                         {
@@ -644,7 +645,8 @@ namespace calravia.TiIntMM.Managers
             }
             catch (Exception e)
             {
-                // BTExceptions pass through. Other errors become code 9010 carrying the message.
+                // BTExceptions pass through. Other errors become internalError_xmlResourcesNotValid
+                // carrying the message.
                 if (e is BTException)
                 {
                     throw;

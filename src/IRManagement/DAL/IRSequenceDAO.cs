@@ -122,7 +122,7 @@ namespace calravia.TiIntMM.IRManagement.DAL
             int newId = GetMaxID() + 1;
             Console.WriteLine("[AddDefaultSequence] new id = " + newId);
             // The limit is checked only here. With MaxItems 50 and 50 sequences, the next add
-            // throws BTException 17 with the limit as its argument, and nothing is added.
+            // throws maxNrOfSequencesViolated with the limit as its argument, and nothing is added.
             if (_sequenceList.Count + 1 > MaxItems)
             {
                 throw new BTException((int)ErrorCodes.maxNrOfSequencesViolated, new string[] { MaxItems.ToString() });

@@ -336,7 +336,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             }
             catch (Exception)
             {
-                // The cause is dropped; callers see only code 5.
+                // The cause is dropped; callers see only unableToSetGestIRCommands.
                 throw new BTException((int)ErrorCodes.unableToSetGestIRCommands);
             }
         }

@@ -169,7 +169,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             }
             catch (Exception)
             {
-                // Any failure while binding or formatting becomes a BTException with code 5, and
+                // Any failure while binding or formatting becomes unableToSetGestIRCommands, and
                 // the original exception is dropped.
                 throw new CalraVia.Core.Exceptions.BTException((int)ErrorCodes.unableToSetGestIRCommands);
             }
@@ -278,8 +278,7 @@ namespace calravia.TiIntMM.IRManagement.GUI
             }
             catch (Exception)
             {
-                // Any failure while loading the current sequence becomes a BTException with code
-                // 12.
+                // Any failure while loading the current sequence becomes unableToSetSequenceData.
                 throw new CalraVia.Core.Exceptions.BTException((int)ErrorCodes.unableToSetSequenceData);
             }
         }
